@@ -1,0 +1,325 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+
+public class AIMap8 : MonoBehaviour {
+	
+	public int timemon;
+	public GameObject ool;
+	public GameObject[] itemGun;
+	public GameObject spawn2;
+	public GameObject[] Monster;
+	public Transform[] spawn;
+	public GameObject[] itemSS;
+
+	void Start () {
+
+	}
+	
+	void Update () {
+		itemSS = GetComponent<GamePlayController>().itemSubs;
+		Monster = GetComponent<GamePlayController>().Monster;
+		itemGun = GetComponent<GamePlayController>().itemGun;
+		CtlMonstera();
+	}
+	IEnumerator one(int patten){
+		if (patten == 99) {
+			ool.SendMessage ("wonwon" , 1);
+		}
+		if (patten == 1) {
+			print ("patten1");
+			Instantiate (Monster [6], spawn [2].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [6], spawn [1].position, transform.rotation);
+			Instantiate (Monster [6], spawn [3].position, transform.rotation);
+		} 
+		if (patten == 2) {
+			print ("patten2");
+			Instantiate (Monster [6], spawn [0].position, transform.rotation);
+			Instantiate (Monster [6], spawn [1].position, transform.rotation);
+			Instantiate (Monster [6], spawn [2].position, transform.rotation);
+			Instantiate (Monster [6], spawn [3].position, transform.rotation);
+			Instantiate (Monster [6], spawn [4].position, transform.rotation);
+		}
+		if (patten == 3) {
+			print ("patten3");
+			Instantiate (Monster [6], spawn [2].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [6], spawn [1].position, transform.rotation);
+			Instantiate (Monster [6], spawn [3].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [6], spawn [0].position, transform.rotation);
+			Instantiate (Monster [6], spawn [4].position, transform.rotation);
+		}
+		if (patten == 4) {
+			print ("patten4");
+			Instantiate (Monster [7], spawn [0].position, transform.rotation);
+			Instantiate (Monster [7], spawn [4].position, transform.rotation);
+		}
+		if (patten == 5) {
+			print ("patten5");
+			Instantiate (Monster [7], spawn [0].position, transform.rotation);
+			Instantiate (Monster [7], spawn [4].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [8], spawn [0].position, transform.rotation);
+			Instantiate (Monster [8], spawn [4].position, transform.rotation);
+		}
+		if (patten == 6) {
+			print ("patten6");
+			Instantiate (Monster [7], spawn [0].position, transform.rotation);
+			Instantiate (Monster [8], spawn [4].position, transform.rotation);
+			Instantiate (Monster [7], spawn [2].position, transform.rotation);
+		}
+		if (patten == 7) {
+			print ("patten7");
+			Instantiate (Monster [8], spawn [0].position, transform.rotation);
+			Instantiate (Monster [6], spawn [1].position, transform.rotation);
+			Instantiate (Monster [8], spawn [4].position, transform.rotation);
+		}
+		if (patten == 8) {
+			print ("patten8");
+			Instantiate (Monster [7], spawn [3].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [7], spawn [3].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [7], spawn [3].position, transform.rotation);
+		}
+		if (patten == 9) {
+			print ("patten9");
+			Instantiate (Monster [7], spawn [1].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [7], spawn [1].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [7], spawn [1].position, transform.rotation);
+		}
+		if (patten == 10) {
+			print("patten10");
+			Instantiate (Monster [6], spawn [0].position, transform.rotation);
+			Instantiate (Monster [6], spawn [4].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [6], spawn [1].position, transform.rotation);
+			Instantiate (Monster [6], spawn [3].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [6], spawn [2].position, transform.rotation);
+		}
+		if (patten == 11) {
+			print("patten11");
+			Instantiate (Monster [8], spawn [2].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [6], spawn [0].position, transform.rotation);
+			Instantiate (Monster [6], spawn [4].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [8], spawn [0].position, transform.rotation);
+			Instantiate (Monster [8], spawn [4].position, transform.rotation);
+		}
+		if (patten == 12) {
+			print("patten12");
+			Instantiate (Monster [6], spawn [0].position, transform.rotation);
+			Instantiate (Monster [8], spawn [1].position, transform.rotation);
+			Instantiate (Monster [6], spawn [2].position, transform.rotation);
+			Instantiate (Monster [8], spawn [3].position, transform.rotation);
+			Instantiate (Monster [6], spawn [4].position, transform.rotation);
+		}
+		if (patten == 13) {
+			print("patten13");
+			Instantiate (Monster [7], spawn [0].position, transform.rotation);
+			Instantiate (Monster [7], spawn [4].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [7], spawn [0].position, transform.rotation);
+			Instantiate (Monster [7], spawn [4].position, transform.rotation);
+
+		}
+		if (patten == 14) {
+			print("patten14");
+			Instantiate (Monster [9], spawn [2].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [11], spawn [2].position, transform.rotation);
+		}
+		if (patten == 15) {
+			print("patten15");
+			Instantiate (Monster [12], spawn [0].position, transform.rotation);
+			Instantiate (Monster [12], spawn [2].position, transform.rotation);
+			Instantiate (Monster [12], spawn [4].position, transform.rotation);
+
+		}
+		if (patten == 16) {
+			print("patten16");
+			Instantiate (Monster [12], spawn [1].position, transform.rotation);
+			Instantiate (Monster [12], spawn [3].position, transform.rotation);
+		}
+		if (patten == 17) {
+			print("patten17");
+			Instantiate (Monster [7], spawn [0].position, transform.rotation);
+			Instantiate (Monster [7], spawn [4].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [10], spawn [2].position, transform.rotation);
+			Instantiate (Monster [10], spawn [0].position, transform.rotation);
+			Instantiate (Monster [10], spawn [4].position, transform.rotation);
+		}
+		if (patten == 18) {
+			print("patten18");
+			Instantiate (Monster [12], spawn [0].position, transform.rotation);
+			Instantiate (Monster [10], spawn [1].position, transform.rotation);
+			Instantiate (Monster [10], spawn [2].position, transform.rotation);
+			Instantiate (Monster [10], spawn [3].position, transform.rotation);
+			Instantiate (Monster [12], spawn [4].position, transform.rotation);
+		}
+		if (patten == 19){
+			print("patten19	");
+			Instantiate (Monster [10], spawn [2].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [8], spawn [1].position, transform.rotation);
+			Instantiate (Monster [10], spawn [3].position, transform.rotation);
+			yield return new WaitForSeconds (1.0f);
+			Instantiate (Monster [8], spawn [0].position, transform.rotation);
+			Instantiate (Monster [10], spawn [4].position, transform.rotation);
+		}
+	}
+	void CtlMonstera(){
+		if (GamePlayController.countMeter == 2 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(10));
+
+		}
+		if (GamePlayController.countMeter == 5 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one(5));
+		}
+		if (GamePlayController.countMeter == 10 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(6));
+		}
+		if (GamePlayController.countMeter == 15 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one(13));
+			if (itemGun[0]) {
+				Instantiate (itemGun [0], spawn [0].position, transform.rotation);
+			}
+			if (itemGun[1]) {
+				Instantiate (itemGun [1], spawn [1].position, transform.rotation);
+			}
+			if (itemGun[2]) {
+				Instantiate (itemGun [2], spawn [2].position, transform.rotation);
+			}
+			if (itemGun[3]) {
+				Instantiate (itemGun [3], spawn [3].position, transform.rotation);
+			}
+		}
+		if (GamePlayController.countMeter == 16 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(5));
+		}
+		if (GamePlayController.countMeter == 25 + timemon && GamePlayController.intMon == false) {
+
+			GamePlayController.intMon = true;
+			StartCoroutine (one(4));
+			if (itemGun[0]) {
+				Instantiate (itemGun [0], spawn [0].position, transform.rotation);
+			}
+			if (itemGun[1]) {
+				Instantiate (itemGun [1], spawn [1].position, transform.rotation);
+			}
+			if (itemGun[2]) {
+				Instantiate (itemGun [2], spawn [2].position, transform.rotation);
+			}
+			if (itemGun[3]) {
+				Instantiate (itemGun [3], spawn [3].position, transform.rotation);
+			}
+		}
+		if (GamePlayController.countMeter == 26 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(11));
+		}
+		if (GamePlayController.countMeter == 35 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one(14));
+			Instantiate (itemSS [Random.Range (0, itemSS.Length)], spawn [Random.Range (0, 5)].position, transform.rotation);
+
+		}
+		if (GamePlayController.countMeter == 36 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(2));
+		}
+		if (GamePlayController.countMeter == 37 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one(16));
+		}
+		if (GamePlayController.countMeter == 38 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(5));
+		}
+		if (GamePlayController.countMeter == 55 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one(11));
+
+		}
+		if (GamePlayController.countMeter == 60 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			if (itemGun[0]) {
+				Instantiate (itemGun [0], spawn [0].position, transform.rotation);
+			}
+			if (itemGun[1]) {
+				Instantiate (itemGun [1], spawn [1].position, transform.rotation);
+			}
+			if (itemGun[2]) {
+				Instantiate (itemGun [2], spawn [2].position, transform.rotation);
+			}
+			if (itemGun[3]) {
+				Instantiate (itemGun [3], spawn [3].position, transform.rotation);
+			}
+			StartCoroutine (one(12));
+		}
+		if (GamePlayController.countMeter == 65 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			Instantiate (itemSS [Random.Range (0, itemSS.Length)], spawn [Random.Range (0, 5)].position, transform.rotation);
+			StartCoroutine (one(4));
+
+		}
+		if (GamePlayController.countMeter == 70 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(1));
+		}
+		if (GamePlayController.countMeter == 75 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one(2));
+		}
+		if (GamePlayController.countMeter == 80 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(16));
+		}
+		if (GamePlayController.countMeter == 85 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			Instantiate (itemSS [Random.Range (0, itemSS.Length)], spawn [Random.Range (0, 5)].position, transform.rotation);
+			StartCoroutine (one(13));
+
+		}
+		if (GamePlayController.countMeter == 86 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(11));
+		}
+		if (GamePlayController.countMeter == 95 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one(4));
+		}
+		if (GamePlayController.countMeter == 96 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(12));
+		}
+		if (GamePlayController.countMeter == 100 + timemon && GamePlayController.intMon == false) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one(17));
+
+		}
+		if (GamePlayController.countMeter == 105 + timemon && GamePlayController.intMon == true) {
+			GamePlayController.intMon = false;
+			StartCoroutine (one(2));
+		}
+		if (GamePlayController.countMeter >= 120 + timemon && GamePlayController.intMon == false && GameObject.FindWithTag("enemy") == null) {
+			GamePlayController.intMon = true;
+			StartCoroutine (one (99));
+		}
+
+
+	}
+	
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class ItemHealth : MonoBehaviour {		
+	public GameObject SoundEff;
+	public GameObject Eff;	
+	void Start () 
+    {
+    }
+	void Update () 
+    {
+    }
+    void OnTriggerEnter(Collider col) 
+    {
+        if (col.gameObject.tag == "player")
+        {
+            col.SendMessage("Maxhealth",5);			
+			Instantiate(SoundEff,transform.position,transform.rotation);			
+			Instantiate(Eff,transform.position,transform.rotation);			
+			Destroy(gameObject);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class ItemShield : MonoBehaviour {		
+	public GameObject SoundEff;
+	public GameObject Eff;	
+	void Start () 
+    {
+    }
+	void Update () 
+    {
+    }
+    void OnTriggerEnter(Collider col) 
+    {
+    	if(col.gameObject.tag == "player"){
+			col.SendMessage("ActionArmor",1);						
+			Instantiate(SoundEff,transform.position,transform.rotation);			
+			Instantiate(Eff,transform.position,transform.rotation);			
+			Destroy(gameObject);
+		}
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class TutorScPage : MonoBehaviour {
+
+	
+	void tutor(){
+		Application.LoadLevel("tutor");
+	}
+}

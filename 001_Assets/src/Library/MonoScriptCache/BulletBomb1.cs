@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class BulletBomb1 : MonoBehaviour
+{
+	public float Speed = 10;
+	public float damage = 1;
+	public float damagepassive;
+
+	
+	public GameObject EffSparkMachine;
+	public GameObject Bomb1;
+
+	void Awake()
+	{
+		damagepassive = PlayerPrefs.GetFloat("damagestore");
+	}
+
+	void OnTriggerEnter(Collider col)
+	{
+		if (col.gameObject.tag == "enemy" || col.gameObject.tag == "Boss" || col.gameObject.tag == "props") {
+		
+						col.SendMessage ("ApplyDamage", (damage+damagepassive));
+						
+						Instantiate (EffSparkMachine, transform.position, transform.rotation);
+						Instantiate (Bomb1, transform.position, transform.rotation);
+
+						Destroy (gameObject);
+				}
+	}	
+	void Update ()
+	{	
+		transform.Translate (Vector3.forward * Speed * Time.deltaTime);
+		if (transform.position.z > 60)
+		{
+			Instantiate (EffSparkMachine, transform.position, transform.rotation);
+
+			Destroy (gameObject);
+		}
+}
+}

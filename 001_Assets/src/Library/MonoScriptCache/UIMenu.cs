@@ -1,0 +1,169 @@
+using UnityEngine;
+
+public class UIMenu : MonoBehaviour {
+	
+	public GameObject[] BgMenu;
+
+
+	GameObject Logo;
+	GameObject	Mainmenu;
+	
+
+	public GameObject Controler;
+	public GameObject story;
+
+	public Vector3 axis;
+
+	
+	// Use this for initialization
+	void Awake () 
+	{
+
+		Logo = GameObject.Find("Sprite (Logo)");
+		Mainmenu = GameObject.Find("Mainmenu");
+
+		story = GameObject.Find("Story");
+
+
+
+		if(Mainmenu.active == false)
+		{
+
+		Controler = GameObject.Find("control");
+
+		}
+
+		if(camera.aspect <= 1.35)
+		{
+		
+			BgMenu[0].active = true;
+
+		}
+		else{
+			
+			BgMenu[0].active = false;
+		
+		}
+
+		if(camera.aspect> 1.4 && camera.aspect <=1.6)
+		{
+			
+			BgMenu[1].active = true;
+			
+		}
+		else{
+			
+			BgMenu[1].active = false;
+			
+		}
+
+
+		if(camera.aspect >1.6)
+		{
+		
+			
+			BgMenu[2].active = true;
+		
+		}
+		else{
+			
+			BgMenu[2].active = false;
+		
+		}
+
+
+
+	}
+
+
+	
+	// Update is called once per frame
+	void Update () {
+
+			
+		Logo = GameObject.Find("Sprite (Logo)");
+		Mainmenu = GameObject.Find("Mainmenu");
+		story = GameObject.Find("Story");
+
+
+
+		Controler = GameObject.Find("control");
+
+	
+		
+		if(camera.aspect <= 1.35)
+		{
+				
+			Logo.transform.position = new Vector3(-0.33f, -0.63f,0);
+
+			Mainmenu.transform.localScale  = new Vector3(128,128,axis.z);
+
+
+			if(Controler != null)
+			{
+				
+		
+				Controler.transform.localScale = new Vector3(136,136,axis.z);
+
+			}
+			if(story != null)
+			{
+				
+				story.transform.localScale = new Vector3(139,139,axis.z);
+
+			}
+			
+
+			BgMenu[0].active = true;
+
+		}
+		if(camera.aspect >1.4 && camera.aspect <=1.6)
+		{
+
+			Logo.transform.position = new Vector3(-0.49f, -0.63f,0);
+			Mainmenu.transform.localScale  = new Vector3(160,160,axis.z);
+
+			if(Controler != null)
+			{
+								
+				Controler.transform.localScale = new Vector3(136,136,axis.z);
+				
+			}
+
+			if(story != null)
+			{
+		
+				story.transform.localScale = new Vector3(139,139,axis.z);
+			
+			}
+			
+			BgMenu[1].active = true;
+
+		}
+		if(camera.aspect > 1.6)
+		{
+		
+			Logo.transform.position = new Vector3(-0.68f, -0.63f,0);
+			Mainmenu.transform.localScale  = new Vector3(160,160,axis.z);
+			
+			if(Controler != null)
+			{
+				
+				Controler.transform.localScale = new Vector3(136,136,axis.z);
+				
+			}
+			if(story != null)
+			{
+				
+				story.transform.localScale = new Vector3(139,139,axis.z);
+				
+			}
+			
+			BgMenu[2].active = true;
+
+		}
+		
+		print(camera.aspect);
+
+	}
+}

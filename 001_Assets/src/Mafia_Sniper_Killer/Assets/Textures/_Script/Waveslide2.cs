@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class Waveslide2 : MonoBehaviour {
+public  float waveOn;
+		public float valueVelocity = 0.1f;
+	public int speed= 1;
+		// Use this for initialization
+		void Start () {
+		waveOn = 1;
+		
+		}
+		
+		// Update is called once per frame
+		void Update () {
+		
+		
+			waveOn = waveOn - 1 * Time.deltaTime  * valueVelocity;
+		 float yValue = -speed * waveOn;
+			renderer.material.SetTextureOffset ("_MainTex", new Vector2  (-yValue, 0));
+			if(waveOn >5){
+				stop();
+		       }
+		}
+		private void stop () {
+		waveOn = 1 ;
+		}
+		void  Speed (float wave){
+		if (wave == 2){
+		speed =1 ;
+ 			}else{
+			speed = 2;
+			}}
+		}

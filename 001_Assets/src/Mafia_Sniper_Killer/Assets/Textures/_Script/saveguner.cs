@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class saveguner : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnTriggerEnter ( Collider col ){
+	
+	if( col.gameObject.tag == "player" ){
+	
+			GameObject gobjs = GameObject.FindWithTag("player");
+			gobjs.SendMessage("saveGun" , 1);
+	
+			}
+			
+			}
+}

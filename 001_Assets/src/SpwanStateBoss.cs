@@ -1,0 +1,32 @@
+//type of Spwan must use at many spwan
+using UnityEngine;
+public class SpwanStateBoss : MonoBehaviour {
+	public int mission;//mission
+	public Transform deploy;//spwan point
+	public GameObject[] subMS;//sub mission
+	// Use this for initialization
+	void Start () {
+		mission=0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	void spwan(int sp){
+		++mission;
+		if(mission==1){
+			GameObject spwanMS1 = (GameObject)Instantiate(subMS[2], new Vector3(this.transform.position.x,
+					this.transform.position.y, deploy.position.z), this.transform.rotation);
+		}else if(mission==2){
+			GameObject spwanMS2 = (GameObject)Instantiate(subMS[0], new Vector3(this.transform.position.x,
+					this.transform.position.y, deploy.position.z), this.transform.rotation);
+		}else if(mission==3){
+			GameObject spwanMS3 = (GameObject)Instantiate(subMS[1], new Vector3(this.transform.position.x,
+					this.transform.position.y, deploy.position.z), this.transform.rotation);
+		}else if(mission>3){
+			GameObject spwanMS3 = (GameObject)Instantiate(subMS[2], new Vector3(this.transform.position.x,
+					this.transform.position.y, deploy.position.z), this.transform.rotation);
+			mission=1;
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GUIHPslot : MonoBehaviour {
+
+	public float slot;
+	public float hpGUI;
+	[System.NonSerialized]
+	public static float customWidth  = 1024;
+	[System.NonSerialized]
+	public static float customHeight = 768;
+
+	public virtual void  Start (){
+	}
+
+	public virtual void  Update (){
+		guiTexture.pixelInset = new Rect(103.9f,134.3f,hpGUI,13.4f);
+	}
+
+	public static Rect  scaledRect ( float x ,  float y ,  float width ,  float height  ) {
+		var  rect =  new Rect();
+		
+		x *= Screen.width  / customWidth;
+		y *= Screen.height / customHeight;
+		width  *= Screen.width  / customWidth;
+		height *= Screen.height / customHeight;
+		
+		rect = new Rect(x,y,width,height);
+		
+		return rect;
+	}
+	
+	public virtual void hpBoss ( float point  ){
+		hpGUI = point;
+	}
+
+}

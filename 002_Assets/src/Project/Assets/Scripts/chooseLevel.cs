@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class chooseLevel : MonoBehaviour {
+	
+	public virtual void  Start (){
+	}
+	
+	public virtual void  Update (){
+	}
+}
