@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class store : MonoBehaviour
+public partial class store : MonoBehaviour
 {
     [System.NonSerialized]
     public static float customWidth = 1024;

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 [System.Serializable]
-public class touchmap : MonoBehaviour {
+public partial class touchmap : MonoBehaviour {
 	bool active=true;
 	public GameObject lights;
 	public bool touchState1;

@@ -1,5 +1,5 @@
 using UnityEngine;
 
-public class store : MonoBehaviour {
+public partial class store : MonoBehaviour {
 	
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class State1 : MonoBehaviour {
+public class State1a : MonoBehaviour {
 
 	public  int SubMission   = 1;
 	public  GUIStyle selectGUI ;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class State2 : MonoBehaviour {
+public class State2a : MonoBehaviour {
 
 	public  int SubMission   = 1;
 	public  GUIStyle selectGUI ;

@@ -1,0 +1,25 @@
+// Runs the game as the player does, capturing what it prints. The engine is one per process: tests run one at a time.
+using System.IO;
+using Player;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	public static class Play
+	{
+		public static StringWriter Out;
+
+		public static void Start(string scene)
+		{
+			Out = new StringWriter();
+			Engine.Output = Out;
+			Host.Start(scene);
+		}
+		public static void Run(params string[] lines) { foreach (string l in lines) Host.Run(l); }
+		public static GameObject Find(string name) { return GameObject.Find(name); }
+		public static string Printed { get { return Out.ToString(); } }
+	}
+}
