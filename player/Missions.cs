@@ -14,6 +14,11 @@ namespace Player
 		// The map's names for missions -> the scene that plays them.
 		public static readonly Dictionary<string, string> MissionTable = new Dictionary<string, string>();
 
-		public static string Alias(string name) { string s; return MissionTable.TryGetValue(name, out s) ? s : name; }
+		public static string Alias(string name)
+		{
+			string s;
+			if (MissionTable.TryGetValue(name, out s) || BossTable.TryGetValue(name, out s)) return s;
+			return name;
+		}
 	}
 }
