@@ -29,10 +29,14 @@ namespace UnityEngine
 	public class CharacterController : Collider
 	{
 		public bool isGrounded;
+		// The ground (the water the ships sit on) is the plane y = 0: a fall stops there.
 		public CollisionFlags Move(Vector3 motion)
 		{
-			transform.position += motion;
-			return CollisionFlags.None;
+			Vector3 p = transform.position + motion;
+			isGrounded = p.y <= 0 && motion.y <= 0;
+			if (isGrounded) p.y = 0;
+			transform.position = p;
+			return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
 		}
 	}
 
