@@ -120,6 +120,8 @@ namespace UnityEngine
 		Dictionary<string, AnimationState> clips = new Dictionary<string, AnimationState>();
 		public string clip;
 		public WrapMode wrapMode = WrapMode.Default;
+		public bool playAutomatically = true;   // the default clip plays when the object comes to life
+		bool autoPlayed;
 
 		public AnimationState this[string name]
 		{
@@ -153,6 +155,7 @@ namespace UnityEngine
 
 		internal void Advance(float dt)
 		{
+			if (!autoPlayed) { autoPlayed = true; if (playAutomatically) Play(); }
 			foreach (AnimationState s in clips.Values.Where(c => c.enabled).ToArray())
 			{
 				float from = s.time;

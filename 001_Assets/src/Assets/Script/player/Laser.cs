@@ -15,7 +15,7 @@ public class LaserGun : MonoBehaviour
 	void OnTriggerStay(Collider col){
 		if (col.gameObject.tag == "enemy" || col.gameObject.tag == "props")
 		{
-			col.SendMessage("ApplyDamage",damage);										
+			col.SendMessage("ApplyDamage",damage+damagepassive);										
 			Instantiate(EffSparkMachine,transform.position,transform.rotation);		
 		}
 	}	
