@@ -1,5 +1,6 @@
-// What a mission scene holds for the combat jobs: the aim ray, the ship's shots and their sparks, the monsters'
-// health, the pickups' effects, the grenade and nuke, the renew and in-app popups, the shake sign.
+// What a mission scene holds for the combat jobs: the monsters' health and shots, the pickups, the ship's aim
+// ray, shots and sparks, its grenade and nuke, the renew and in-app popups, the jellyfish blob's shake sign.
+using System;
 using System.Linq;
 using UnityEngine;
 
@@ -7,11 +8,6 @@ namespace Player
 {
 	public static class CombatScene
 	{
-		static T Find<T>() where T : Component
-		{
-			return Engine.Objects.Select(g => g.GetComponent<T>()).FirstOrDefault(c => c != null);
-		}
-
 		// An effect (spark, explosion, sound): placeholder art that clears itself.
 		static GameObject Eff(string name, float seconds = 0.5f)
 		{
@@ -20,39 +16,74 @@ namespace Player
 			return g;
 		}
 
-		// A shot of the ship's: a trigger that flies forward, hits, sparks.
-		static GameObject Shot<T>(string name, float radius, System.Action<T> init) where T : MonoBehaviour, new()
+		// A prefab with a trigger of this radius and one script.
+		static GameObject Shot<T>(string name, float radius, Action<T> init) where T : MonoBehaviour, new()
 		{
 			GameObject g = Scenes.Prefab(name, null, radius);
 			Scenes.Add<T>(g, init);
 			return g;
 		}
 
-		// Adds to the mission scene just built what the combat jobs need.
-		public static void Add()
-		{
-			GameObject ship = GameObject.FindWithTag("player");
-			GamePlayController gc = Find<GamePlayController>();
-			GameObject spark = Eff("EffSpark");
+		// The shooting monster (Monster[5], which no wave's index reaches by chance): EnemyAttackStraight plays
+		// "attack" while it is near, the clip's event sends attack2, EnemyFireStraight throws its waterball.
+		public const int Shooter = 5;
 
-			// Aim: the ship's "Ray" (StatusShip loads it and hangs it on the ship): a trigger ahead of the ship.
-			GameObject ray = Scenes.Resource("Ray", Scenes.Prefab("Ray", null, 0.3f));
-			ray.transform.position = ship.transform.position + new Vector3(0, 0, 8);
-			Scenes.Add<RayTarget>(ray);
-			Scenes.Resource("itemshield1", Scenes.Prefab("itemshield1", "itemshield"));
+		// Every monster carries its health; its death shows an effect and counts.
+		public static void Monster(GameObject m, int index)
+		{
+			Scenes.Add<EnemyHp>(m, h => { h.HpEnemy = 3; h.score = 100; h.money = 10; h.deadEff = Eff("EffDie"); });
+			if (index != Shooter) return;
+			m.name = "smallfish";
+			GameObject ball = Shot<waterball>("waterball", 0.5f, w => { w.damage = 1; w.EffSparkMachine = Eff("EffSplash"); });
+			Transform muzzle = Scenes.Obj("muzzle", m.transform.position + new Vector3(0, 0, -1), m).transform;
+			Scenes.Add<Animation>(m, a => { a.AddClip("idle", 1, WrapMode.Loop); a.AddClip("attack", 0.5f, WrapMode.Once, new AnimationEvent { time = 0.2f, functionName = "attack2", parameter = 1 }); });
+			Scenes.Add<EnemyAttackStraight>(m, e => { e._Character = m; e.machineFreq = 2; });
+			Scenes.Add<EnemyFireStraight>(m, e => { e.waterball = ball; e._waterball = new[] { muzzle }; });
+			Engine.MakePrefab(m);
+		}
+
+		// The pickups: what each does when the ship touches it. The weapon items spin, so they drift with the
+		// river (MovementState); the others come down by themselves (itemMove).
+		public static void Item(GameObject item)
+		{
+			GameObject fx = Eff("EffPickup");
+			GameObject[] lv = { Scenes.Prefab("lv1"), Scenes.Prefab("lv2"), Scenes.Prefab("lv3") };
+			switch (item.name)
+			{
+				case "itemHealth": Scenes.Add<ItemHealth>(item, i => { i.SoundEff = fx; i.Eff = fx; }); break;
+				case "itemShield": Scenes.Add<ItemShield>(item, i => { i.SoundEff = fx; i.Eff = fx; }); break;
+				case "itemNuke": Scenes.Add<ItemNuke>(item, i => { i.SoundEff = fx; i.Eff = fx; }); break;
+				case "itemGranade": Scenes.Add<ItemGranade>(item, i => { i.SoundEff = fx; i.Eff = fx; }); break;
+				case "item3way": Scenes.Add<itemAmmo3way>(item, i => { i.SoundEff = fx; i.Eff = fx; i.item = lv; }); break;
+				case "itemLaser": Scenes.Add<itemAmmoLaser1>(item, i => { i.SoundEff = fx; i.Eff = fx; i.item = lv; }); break;
+				case "itemBomb": Scenes.Add<itemBulletBomb>(item, i => { i.SoundEff = fx; i.Eff = fx; i.item = lv; }); break;
+				case "itemSmash": Scenes.Add<itemBulletSmash>(item, i => { i.SoundEff = fx; i.Eff = fx; i.item = lv; }); break;
+			}
+			if (item.GetComponent<itemAmmo3way>() || item.GetComponent<itemAmmoLaser1>() || item.GetComponent<itemBulletBomb>() || item.GetComponent<itemBulletSmash>()) Scenes.Add<MovementState>(item);
+			else Scenes.Add<itemMove>(item, i => i.speed = 5);
+		}
+
+		// The ship's shots, bombs and popups, and what they find in the scene.
+		public static void Ship(GameObject ship)
+		{
+			GameObject spark = Eff("EffSpark");
+			Vector3 at = ship.transform.position;
+
+			// Aim: the "Ray" StatusShip hangs on the ship: a trigger ahead of it.
+			GameObject ray = Scenes.Resource("Ray", Shot<RayTarget>("Ray", 0.3f, r => { }));
+			ray.transform.position = at + new Vector3(0, 0, 8);
 
 			// Weapons: the normal gun, three-way, laser, bomb and smash, three levels each, and the limit break.
 			shoot sh = ship.GetComponent<shoot>();
-			sh.deploy = Scenes.Obj("deploy", ship.transform.position + new Vector3(0, 0, 1), ship).transform;
-			Scenes.Obj("LaserGun", ship.transform.position + new Vector3(0, 0, 1), ship);
+			Scenes.Obj("LaserGun", at + new Vector3(0, 0, 2), ship);
 			sh.normalGun = Shot<Bullet3way>("bulletNormal", 0.3f, b => { b.Speed = 30; b.EffSparkMachine = spark; });
 			GameObject way = Shot<Bullet3way>("bullet3way", 0.3f, b => { b.Speed = 30; b.damage = 1.5f; b.EffSparkMachine = spark; });
 			sh.bulletthreeway = new[] { way, way, Shot<Bullet3wayLV3>("bullet3wayLV3", 0.3f, b => { b.Speed = 30; b.damage = 1.5f; b.EffSparkMachine = spark; }) };
-			GameObject l1 = Shot<laserBeam>("laserBeam", 6, b => { b.EffSparkMachine = spark; });
-			GameObject l2 = Shot<LaserGun>("laserGunBeam", 6, b => { b.damage = 1.5f; b.EffSparkMachine = spark; });
-			GameObject l3 = Shot<laserBeamlv3>("laserBeamlv3", 8, b => { b.damage = 2; b.EffSparkMachine = spark; });
-			foreach (GameObject l in new[] { l1, l2, l3 }) Scenes.Add<TimeDestroy>(l, t => t.timer = 0.1f);
-			sh.bulletlaser = new[] { l1, l2, l3 };
+			sh.bulletlaser = new[] {
+				Shot<laserBeam>("laserBeam", 6, b => b.EffSparkMachine = spark),
+				Shot<LaserGun>("laserGunBeam", 6, b => { b.damage = 1.5f; b.EffSparkMachine = spark; }),
+				Shot<laserBeamlv3>("laserBeamlv3", 8, b => { b.damage = 2; b.EffSparkMachine = spark; }) };
+			foreach (GameObject l in sh.bulletlaser) Scenes.Add<TimeDestroy>(l, t => t.timer = 0.1f);
 			GameObject blast = Shot<BulletBomb2>("bombBlast", 3, b => b.damage = 5);
 			GameObject chain = Shot<BulletBombChine>("bombChine", 4, b => b.damage = 0.5f);
 			Scenes.Add<TimeDestroy>(chain, t => t.timer = 1);
@@ -61,14 +92,11 @@ namespace Player
 			GameObject smash = Shot<BulletSmash>("bulletSmash", 0.8f, b => { b.Speed = 20; b.damage = 3; b.EffSparkMachine = spark; });
 			sh.bulletsmash = new[] { smash, smash, Shot<BulletSmashLV3>("bulletSmashLV3", 0.8f, b => { b.Speed = 20; b.damage = 4; b.EffSparkMachine = spark; }) };
 			sh.Power = Shot<limitedBreak>("limitedBreak", 30, b => b.EffSound = Eff("EffBreak"));
-			sh.limitbreakTap = gc.TapPower;
-			if (!GameObject.Find("Main Camera01")) Scenes.Add<Animation>(Scenes.Obj("Main Camera01"));
 			GameObject cam = GameObject.FindWithTag("MainCamera");
-			if (cam.GetComponent<Animation>() == null) Scenes.Add<Animation>(cam);
+			if (cam.GetComponent<Animation>() == null) Scenes.Add<Animation>(cam, a => a.AddClip("camshake1", 0.5f, WrapMode.Once));
 
-			// Ship status: its death effect; bombs, nukes, health and shields in the game.
-			StatusShip st = ship.GetComponent<StatusShip>();
-			st.deadEff = Eff("EffShipDead");
+			// Ship status: its death effect; bombs and nukes in the game; PC keys; the wheel.
+			ship.GetComponent<StatusShip>().deadEff = Eff("EffShipDead");
 			itemInGame items = ship.GetComponent<itemInGame>();
 			items._nuker = Shot<nuker>("nuker", 30, n => n.EffSound = Eff("EffNuke"));
 			Scenes.Add<TimeDestroy>(items._nuker, t => t.timer = 0.5f);
@@ -78,33 +106,12 @@ namespace Player
 			Scenes.Add<Animation>(items.grenade_t, a => { a.clip = "throw"; a.AddClip("throw", 0.5f, WrapMode.Once, new AnimationEvent { time = 0.5f, functionName = "DeployG", parameter = 1 }); });
 			items.EffHp = Eff("EffHp");
 			items.EffShield = Eff("EffShield");
-			if (ship.GetComponent<CapsuleCollider>() == null) Scenes.Add<CapsuleCollider>(ship, c => c.radius = 1);
 			Scenes.Add<movePc>(ship);
-			Scenes.Add<wheel>(Scenes.Obj("wheel", ship.transform.position, ship));
+			Scenes.Add<wheel>(Scenes.Obj("wheel", at, ship));
 
-			// Steering: the touch control shown with "saveCtr" 0.
-			GameObject joy = Scenes.Obj("ControlTouch");
-			Scenes.Add<Setjoy>(Scenes.Obj("Setjoy"), s => s.joy = joy);
-
-			// The jellyfish blob: shaking frees the ship.
-			GameObject pic = Scenes.Obj("picshake");
+			// The jellyfish blob (tag "jellyHob"), thrown by a jellyfish: shaking frees the ship.
+			GameObject pic = Scenes.Obj("picshake", new Vector3(0, 1000, 0));
 			Scenes.Add<iphoneShake>(Scenes.Obj("shake"), s => s.picshake = pic);
-
-			// Monsters: every one carries its health; its death shows an effect.
-			GameObject die = Eff("EffDie");
-			foreach (GameObject m in gc.Monster.Where(m => m != null && m.GetComponent<EnemyHp>() == null))
-				Scenes.Add<EnemyHp>(m, h => { h.HpEnemy = 3; h.score = 100; h.money = 10; h.deadEff = die; });
-
-			// Pickups: their effects and the level pictures the weapon items hang on themselves.
-			GameObject pick = Eff("EffPickup");
-			GameObject[] levels = { Scenes.Prefab("lv1"), Scenes.Prefab("lv2"), Scenes.Prefab("lv3") };
-			foreach (GameObject p in gc.itemSubs.Concat(gc.itemGun).Concat(new[] { "Weas/item3way", "Weas/itemBomb", "Weas/itemSmash", "Weas/itemLaser" }.Where(Engine.Prefabs.ContainsKey).Select(k => Engine.Prefabs[k])).Where(p => p != null))
-				foreach (MonoBehaviour b in p.GetComponents<MonoBehaviour>())
-				{
-					var t = b.GetType();
-					if (t.GetField("SoundEff") != null) { t.GetField("SoundEff").SetValue(b, pick); t.GetField("Eff").SetValue(b, pick); }
-					if (t.GetField("item") != null) t.GetField("item").SetValue(b, levels);
-				}
 
 			// The popups of a lost ship: renew with gems, renew free, the in-app shop.
 			Scenes.Resource("PopupRenew", Popup("PopupRenew", "ButtonRetry", "Retry", "ButtonDead", "DeadSure"));
