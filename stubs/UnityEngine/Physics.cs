@@ -29,10 +29,14 @@ namespace UnityEngine
 	public class CharacterController : Collider
 	{
 		public bool isGrounded;
+		// No ground collider here: the plane y = 0 stops a fall from above it (the river's surface).
 		public CollisionFlags Move(Vector3 motion)
 		{
-			transform.position += motion;
-			return CollisionFlags.None;
+			Vector3 p = transform.position + motion;
+			isGrounded = motion.y < 0 && transform.position.y >= 0 && p.y <= 0;
+			if (isGrounded) p.y = 0;
+			transform.position = p;
+			return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
 		}
 	}
 
