@@ -29,11 +29,11 @@ namespace UnityEngine
 	public class CharacterController : Collider
 	{
 		public bool isGrounded;
-		// The ground (the water the ships sit on) is the plane y = 0: a fall stops there.
+		// No ground collider here: the plane y = 0 stops a fall from above it (the river's surface).
 		public CollisionFlags Move(Vector3 motion)
 		{
 			Vector3 p = transform.position + motion;
-			isGrounded = p.y <= 0 && motion.y <= 0;
+			isGrounded = motion.y < 0 && transform.position.y >= 0 && p.y <= 0;
 			if (isGrounded) p.y = 0;
 			transform.position = p;
 			return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
