@@ -137,3 +137,14 @@ namespace Player
 		}
 	}
 }
+
+namespace Player
+{
+	// The mission builder's hooks, filled by the combat scene.
+	public static partial class Scenes
+	{
+		static partial void DressMonster(GameObject monster, int index) { CombatScene.Monster(monster, index); }
+		static partial void DressItem(GameObject item) { CombatScene.Item(item); }
+		static partial void DressShip(GameObject ship) { CombatScene.Ship(ship); }
+	}
+}
