@@ -103,11 +103,16 @@ namespace Player
 			GameObject boom = Shot<grenadeDamage>("grenadeDamage", 6, g => { });
 			items.grenade_t = Scenes.Prefab("grenade");
 			Scenes.Add<grenade>(items.grenade_t, g => g.Grenade = boom);
+			Scenes.Add<MovementStraightAmmo>(items.grenade_t, m => m.speed = 20);
 			Scenes.Add<Animation>(items.grenade_t, a => { a.clip = "throw"; a.AddClip("throw", 0.5f, WrapMode.Once, new AnimationEvent { time = 0.5f, functionName = "DeployG", parameter = 1 }); });
 			items.EffHp = Eff("EffHp");
 			items.EffShield = Eff("EffShield");
 			Scenes.Add<movePc>(ship);
 			Scenes.Add<wheel>(Scenes.Obj("wheel", at, ship));
+
+			// Steering: Setjoy shows the touch control (GamePlayController takes the old "joy" away); the goal saves the gun.
+			GameObject.Find("Setjoy").GetComponent<Setjoy>().joy = Scenes.Obj("ControlLR", new Vector3(0, 1000, 0));
+			Scenes.Add<saveguner>(GameObject.Find("GamePlay").GetComponent<GamePlayController>().Goal);
 
 			// The jellyfish blob (tag "jellyHob"), thrown by a jellyfish: shaking frees the ship.
 			GameObject pic = Scenes.Obj("picshake", new Vector3(0, 1000, 0));

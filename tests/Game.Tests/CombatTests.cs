@@ -35,13 +35,27 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void WithSaveCtr1TheShipSteersByTiltAfterItsFirstThreeSeconds()
+		{
+			Mission("set saveCtr 1");
+			Assert.False(Ship.GetComponent<MovementShip>().enabled);
+			Assert.False(Engine.Objects.First(g => g.name == "ControlLR").activeSelf);
+			Play.Run("tilt 0 -1 0", "seconds 2.5");
+			Assert.Equal(0f, Ship.transform.position.x);
+			Play.Run("seconds 1");
+			Assert.True(Ship.transform.position.x > 0);
+		}
+
+		[Fact]
 		public void DamageTakesArmourBeforeHpAndHpZeroShowsTheRenewPopupWithTimeStopped()
 		{
 			Mission();
 			Play.Run("send player ApplyDamage 0.5");
 			Assert.Equal(0.5f, Status.armorship, 2);
 			Assert.Equal(5f, Status.hpship);
-			Play.Run("send player ApplyDamage 5000", "frames 1");
+			Play.Run("send player ActionArmor 1", "frames 1", "send player ApplyDamage 5000");
+			Assert.Equal(5f, Status.hpship);
+			Play.Run("seconds 10", "send player ApplyDamage 5000", "frames 1");
 			GameObject popup = Play.Find("PopupRenew(Clone)");
 			Assert.Equal("Panel", popup.transform.parent.name);
 			Assert.Equal(0f, Time.timeScale);
