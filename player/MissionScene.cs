@@ -147,7 +147,11 @@ namespace Player
 			string[] subs = { "itemHealth", "itemShield", "itemNuke", "itemGranade" };
 			GameObject[] items = new GameObject[subs.Length];
 			for (int i = 0; i < subs.Length; i++) items[i] = ItemPrefab(subs[i]);
-			foreach (string w in new[] { "item3way", "itemBomb", "itemSmash", "itemLaser" }) Resource("Weas/" + w, ItemPrefab(w));
+			string[] guns = { "item3way", "itemBomb", "itemSmash", "itemLaser" };
+			GameObject[] drops = new GameObject[9];
+			for (int i = 0; i < guns.Length; i++) drops[i] = Resource("Weas/" + guns[i], ItemPrefab(guns[i]));
+			items.CopyTo(drops, 4);
+			drops[8] = ItemPrefab("itemHelpMan");
 			GameObject goal = Prefab("Goal", null, 2f);
 			Add<Goalwin>(goal, g => g.fadeOutTexture = Texture("fade"));
 			Add<MovementState>(goal);
@@ -166,7 +170,7 @@ namespace Player
 			});
 			Type t = typeof(GamePlayController).Assembly.GetType(wave);
 			Component ws = (Component)typeof(GameObject).GetMethod("AddComponent", Type.EmptyTypes).MakeGenericMethod(t).Invoke(gp, null);
-			Set(ws, "ool", gp); Set(ws, "spawn", spawn); Set(ws, "timemon", 0); Set(ws, "spawn2", spawn[2].gameObject);
+			Set(ws, "ool", gp); Set(ws, "spawn", spawn); Set(ws, "timemon", 0); Set(ws, "spawn2", spawn[2].gameObject); Set(ws, "itemGunandGoals", drops);
 			return gp;
 		}
 
