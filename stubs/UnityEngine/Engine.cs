@@ -35,7 +35,7 @@ namespace UnityEngine
 		// Forget everything: a new run of the player (tests start from here).
 		public static void Reset()
 		{
-			foreach (GameObject g in all) g.destroyed = true;
+			foreach (GameObject g in all) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
 			all.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); touching.Clear(); Prefabs.Clear();
 			pendingLevel = null; clock = 0; FrameCount = 0;
 			Time.timeScale = 1; Input.Clear(); GUI.Reset(); PlayerPrefs.DeleteAll(); Random.InitState(Random.DefaultSeed);

@@ -2285,38 +2285,38 @@ public class UpShop : MonoBehaviour {
 		//SMASH----------------------------------------------
 		if(s_lv  == 1)
 		{
-			GunBomb[0].active = true;
+			GunSmash[0].active = true;
 		}
 		else
 		{
-			GunBomb[0].active = false;
+			GunSmash[0].active = false;
 		}
 		
 		if(s_lv  == 2)
 		{
-			GunBomb[1].active = true;
+			GunSmash[1].active = true;
 		}
 		else
 		{
-			GunBomb[1].active = false;
+			GunSmash[1].active = false;
 		}
 		
 		if(s_lv  == 3)
 		{
-			GunBomb[2].active = true;
+			GunSmash[2].active = true;
 		}
 		else
 		{
-			GunBomb[2].active = false;
+			GunSmash[2].active = false;
 		}
 		
 		if(s_lv  == 4)
 		{
-			GunBomb[3].active = true;
+			GunSmash[3].active = true;
 		}
 		else
 		{
-			GunBomb[3].active = false;
+			GunSmash[3].active = false;
 		}
 	}
 	void Buy_Machine(int lv)

@@ -17,7 +17,7 @@ public class upgradeShipmodel : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-	hp = PlayerPrefs.GetInt("hpstore");
+	hp = (int)PlayerPrefs.GetFloat("hpstore");
 	armor = PlayerPrefs.GetFloat("armorstore");
 	speed = PlayerPrefs.GetFloat("speedstore");
 	damage = PlayerPrefs.GetFloat("damagestore");

@@ -23,6 +23,7 @@ public class wonText : MonoBehaviour {
   		 } else {
    			 _mg = _m;
  	}
+	PlayerPrefs.SetInt("moneyStore",PlayerPrefs.GetInt("moneyStore") + _mg);
 	}
 	
 	// Update is called once per frame
