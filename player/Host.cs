@@ -16,6 +16,7 @@ namespace Player
 		{
 			Engine.Reset();
 			Loads.Clear();
+			taps = 0;
 			Engine.BuildList = Scenes.BuildList;
 			Engine.SceneAlias = Scenes.Alias;
 			Engine.SceneBuilder = name =>
@@ -35,9 +36,19 @@ namespace Player
 		public static void Seconds(float s) { Frames((int)Math.Round(s * 60)); }
 
 		// A touch at a point given as the screen command prints it (origin top left).
+		// A touch that begins within 0.5 s of the last one, near it, counts one more tap (a double tap is two taps).
+		static int taps;
+		static float tapTime;
+		static Vector2 tapAt;
 		static Touch At(float x, float y, TouchPhase phase, Vector2 delta)
 		{
-			return new Touch { position = new Vector2(x, Screen.height - y), deltaPosition = delta, phase = phase, tapCount = 1 };
+			Vector2 p = new Vector2(x, Screen.height - y);
+			if (phase == TouchPhase.Began)
+			{
+				taps = taps > 0 && Time.time - tapTime < 0.5f && Math.Abs(p.x - tapAt.x) + Math.Abs(p.y - tapAt.y) < 20 ? taps + 1 : 1;
+				tapTime = Time.time; tapAt = p;
+			}
+			return new Touch { position = p, deltaPosition = delta, phase = phase, tapCount = taps };
 		}
 		static void TouchFrame(Touch t, bool tap)
 		{

@@ -63,7 +63,12 @@ namespace UnityEngine
 		public static bool quitRequested;
 		public static void LoadLevel(string name) { Engine.RequestLoad(name); }
 		public static void LoadLevel(int index) { Engine.RequestLoad(index); }
-		public static void Quit() { quitRequested = true; Debug.Log("Application.Quit"); }
+		public static void Quit()
+		{
+			quitRequested = true;
+			foreach (GameObject g in Engine.Objects) Engine.Send(g, "OnApplicationQuit", null, false, false);
+			Debug.Log(quitRequested ? "Application.Quit" : "Application.Quit cancelled");
+		}
 		public static void CancelQuit() { quitRequested = false; }
 	}
 
