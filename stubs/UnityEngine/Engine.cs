@@ -40,6 +40,7 @@ namespace UnityEngine
 			pendingLevel = null; clock = 0; FrameCount = 0;
 			Time.timeScale = 1; Input.Clear(); GUI.Reset(); PlayerPrefs.DeleteAll(); Random.InitState(Random.DefaultSeed);
 			Application.loadedLevel = 0; Application.loadedLevelName = "";
+			Application.quitRequested = false;
 		}
 
 		internal static void Register(GameObject g) { all.Add(g); }
