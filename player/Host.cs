@@ -22,6 +22,7 @@ namespace Player
 			Engine.SceneBuilder = name =>
 			{
 				Loads.Add(name);
+				loadedAt = Engine.FrameCount;
 				string scene = Scenes.Alias(name);
 				Engine.Log("scene: " + name + (scene != name ? " (" + scene + ")" : ""));
 				Scenes.Build(scene);
@@ -78,8 +79,11 @@ namespace Player
 			TouchFrame(At(x + dx, y + dy, TouchPhase.Ended, Vector2.zero), false);
 		}
 
+		// A scene takes input once it is shown: after its first frame (Awake, Start, Update).
+		static int loadedAt;
 		public static void Send(string obj, string function, string arg)
 		{
+			if (Engine.FrameCount == loadedAt) Engine.Step();
 			GameObject g = GameObject.Find(obj);
 			if (g == null) { Engine.Log("no active object " + obj); return; }
 			if (arg == null) g.SendMessage(function);

@@ -13,13 +13,11 @@ namespace Game.Tests
 		public void AnOpenMissionLoadsAndBackLeavesTheMap()
 		{
 			Play.Start("logo");
-			Play.Run("set SubMission 3", "load map", "frames 1");
-			Assert.NotNull(Play.Find("1-3"));
-			Assert.Null(Play.Find("1-4"));
-			Assert.NotNull(Play.Find("1-4 locked"));
-
-			Play.Run("send 1-4 OnClick", "seconds 3");
+			Play.Run("set SubMission 3", "load map", "send 1-4 OnClick");
 			Assert.Contains("no active object 1-4", Play.Printed);
+			Assert.NotNull(Play.Find("1-4 locked"));
+			Assert.NotNull(Play.Find("1-3"));
+			Play.Run("seconds 3");
 			Assert.Equal("map", Last);
 
 			Play.Run("send 1-3 OnClick", "seconds 2");

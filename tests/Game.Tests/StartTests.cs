@@ -57,7 +57,7 @@ namespace Game.Tests
 			Assert.Equal(1, PlayerPrefs.GetInt("ModeGame"));
 			Assert.Equal(1, PlayerPrefs.GetInt("saveTutor"));
 
-			Play.Run("load title", "frames 1", "send Story Mode", "seconds 2");
+			Play.Run("load title", "send Story Mode", "seconds 2");
 			Assert.Equal("map", Last);
 		}
 
