@@ -22,6 +22,7 @@ namespace Player
 		static void Title()
 		{
 			Add<menutitle>(Obj("menutitle"), m => m.BGTitle = Texture("BGTitle"));
+			AddAds(null);
 
 			// The NGUI title: its layout scripts sit on cameras and Find these objects by name.
 			Obj("Sprite (Logo)");
