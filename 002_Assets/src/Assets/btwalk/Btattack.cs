@@ -4,6 +4,7 @@ using UnityEngine;
 public class Btattack : MonoBehaviour {
 	
 	public GUITexture AtButton;
+	public GameObject Hit;
 	private bool AtHitTest;
 	
 	[System.NonSerialized]
@@ -25,6 +26,7 @@ public class Btattack : MonoBehaviour {
 		
 		SendMessage("CloseBag",true);
 		animation.Play("attack");
+		Instantiate(Hit,transform.position+new Vector3(1.5f*Btwalk.directionhit,0,0),transform.rotation);
 		print("attack");
 		
 	}
