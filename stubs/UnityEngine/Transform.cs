@@ -45,8 +45,10 @@ namespace UnityEngine
 		public Quaternion rotation
 		{
 			get { return _parent == null ? localRotation : _parent.rotation * localRotation; }
-			set { localRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value; }
+			set { value = Unit(value); localRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value; }
 		}
+		// The engine keeps rotations unit length (scripts set a component, as RotNow.y = 180, and assign it back).
+		static Quaternion Unit(Quaternion q) { float m = (float)System.Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w); return m == 0 ? Quaternion.identity : new Quaternion(q.x / m, q.y / m, q.z / m, q.w / m); }
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }

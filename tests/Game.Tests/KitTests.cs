@@ -69,7 +69,7 @@ namespace Game.Tests
 			Assert.Equal(4, Lines("SendMessage Acontrol has no receiver!"));
 			Assert.Equal(4, Lines("SendMessage Dcontrol has no receiver!"));
 			Assert.Equal(1, Btwalk.directionhit);
-			Assert.Equal(180, Player.transform.rotation.y);
+			Assert.Equal(180, Player.transform.eulerAngles.y, 0);
 			Btwalk.directionhit = -1;
 
 			Play.Run(Slot);
