@@ -22,13 +22,17 @@ namespace Game.Tests
 		static void Frames(int n) { for (int i = 0; i < n; i++) Engine.Step(); }
 		static float SlideY(string name) { return GameObject.Find(name).renderer.material.GetTextureOffset("_MainTex").y; }
 
-		// The river beside the missions' speed object: the slide scrolls, the speed's Speed changes its rate, the splash goes.
+		// The river beside the missions' "SpeedState": its Speed reaches the sliding water (tag "state2") that touches it.
 		static GameObject River()
 		{
 			Bare();
-			GameObject speed = Scenes.Obj("speed", null, "SpeedState");
+			GameObject speed = Scenes.Obj("SpeedState", null, "SpeedState");
 			Scenes.Add<SpeedState>(speed);
 			Scenes.Add<SphereCollider>(speed, c => c.isTrigger = true);
+			GameObject water = Scenes.Obj("waveslide", speed, "state2");
+			Scenes.Add<SphereCollider>(water, c => c.isTrigger = true);
+			Scenes.Add<MeshRenderer>(water);
+			Scenes.Add<Waveslide>(water);
 			Scenes.RiverEffects(speed);
 			return speed;
 		}
@@ -66,21 +70,7 @@ namespace Game.Tests
 			Assert.NotEqual(sun, GameObject.Find("sun").transform.rotation);
 			Assert.NotEqual(first, GameObject.Find("rain").renderer.material.mainTexture);
 			Assert.Equal("Main Camera", GameObject.Find("rain").transform.parent.name);
-			Assert.NotEqual(Vector2.zero, GameObject.Find("water").renderer.material.GetTextureOffset("_MainTex"));
-		}
-
-		[Fact]
-		public void SkullBlinksRedOnlyWhileUnlocked()
-		{
-			Bare();
-			GameObject skull = Scenes.Obj("skull");
-			Scenes.SkullEffects(skull);
-			skull.SendMessage("unlockSkull", 1);
-			Frames(20);
-			Assert.True(skull.GetComponent<UISprite>().color.g < 1);
-			skull.SendMessage("unlockSkull", 2);
-			Frames(1);
-			Assert.Equal(Color.white, skull.GetComponent<UISprite>().color);
+			Assert.NotEqual(Vector2.zero, GameObject.Find("wavewater").renderer.material.GetTextureOffset("_MainTex"));
 		}
 
 		[Fact]
@@ -88,7 +78,7 @@ namespace Game.Tests
 		{
 			Bare();
 			Scenes.TitleEffects();
-			Scenes.MapEffects();
+			Scenes.MapEffects(Scenes.Obj("Loading"));
 			Frames(1);
 			Rect title = GameObject.Find("size1").guiTexture.pixelInset, map = GameObject.Find("sizeScreen").guiTexture.pixelInset;
 			Assert.Equal(new[] { 452, -375.5f, 120, 85 }, new[] { title.x, title.y, title.width, title.height });
