@@ -32,6 +32,7 @@ namespace Player
 			Add<Camera>(ui);
 			Add<UIMap>(ui);
 			GameObject loading = Obj("Loading");
+			MapEffects(loading);
 			MapCode code = Add<MapCode>(Obj("MapCode"), m => { m.cam = ui; m.Loading = loading; });
 			code.shop = Button("shop", code.gameObject, "OnShop");
 			Button("backmenu", code.gameObject, "OnBack");

@@ -121,6 +121,7 @@ namespace Player
 			Add<SphereCollider>(speed, c => { c.radius = 1; c.isTrigger = true; });
 			Add<SpeedState>(speed);
 			Add<MovementState>(speed);
+			RiverEffects(speed);
 			GameObject water = Obj("water", new Vector3(0, 0, -20), speed, "state2");
 			Add<SphereCollider>(water, c => { c.radius = 1; c.isTrigger = true; });
 			Add<MeshRenderer>(water);

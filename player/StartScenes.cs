@@ -23,6 +23,7 @@ namespace Player
 		{
 			Add<menutitle>(Obj("menutitle"), m => m.BGTitle = Texture("BGTitle"));
 			AddAds(null);
+			TitleEffects();
 
 			// The NGUI title: its layout scripts sit on cameras and Find these objects by name.
 			Obj("Sprite (Logo)");

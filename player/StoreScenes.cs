@@ -34,6 +34,7 @@ namespace Player
 			Labels(Obj("shop", page), page);
 			Add<store>(Obj("Back"));
 			ShipPreview(new Vector3(100, 0, 0));
+			StoreEffects();
 		}
 
 		// "store 1" (shopMenu.ModeShop): upgrade (it reads the camera's aspect for its warning), its labels, store1's Back.

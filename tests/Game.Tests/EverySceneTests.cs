@@ -10,7 +10,8 @@ namespace Game.Tests
 	public class EverySceneTests
 	{
 		// Scenes where only a change to the first commit's own behaviour would stop an exception (see the README).
-		static readonly string[] Left = new string[0];
+		// AIMap20: at meter 6 it drops itemGun[Random.Range(0,4)] with no null check, and GamePlayController empties the slots of the weapons not bought.
+		static readonly string[] Left = { "AIMap20" };
 
 		public static IEnumerable<object[]> All()
 		{
