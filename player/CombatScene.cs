@@ -24,8 +24,8 @@ namespace Player
 			return g;
 		}
 
-		// The shooting monster (Monster[5], which no wave's index reaches by chance): EnemyAttackStraight plays
-		// "attack" while it is near, the clip's event sends attack2, EnemyFireStraight throws its waterball.
+		// The shooting monster, Monster[5] (no wave script spawns index 5): EnemyAttackStraight plays "attack"
+		// while it is near, the clip's event sends attack2, EnemyFireStraight throws its waterball.
 		public const int Shooter = 5;
 
 		// Every monster carries its health; its death shows an effect and counts.
@@ -63,7 +63,7 @@ namespace Player
 			else Scenes.Add<itemMove>(item, i => i.speed = 5);
 		}
 
-		// The ship's shots, bombs and popups, and what they find in the scene.
+		// The ship's shots, bombs and popups, and what they find in the scene (a boss stage's ship too).
 		public static void Ship(GameObject ship)
 		{
 			GameObject spark = Eff("EffSpark");
@@ -92,8 +92,8 @@ namespace Player
 			GameObject smash = Shot<BulletSmash>("bulletSmash", 0.8f, b => { b.Speed = 20; b.damage = 3; b.EffSparkMachine = spark; });
 			sh.bulletsmash = new[] { smash, smash, Shot<BulletSmashLV3>("bulletSmashLV3", 0.8f, b => { b.Speed = 20; b.damage = 4; b.EffSparkMachine = spark; }) };
 			sh.Power = Shot<limitedBreak>("limitedBreak", 30, b => b.EffSound = Eff("EffBreak"));
-			GameObject cam = GameObject.FindWithTag("MainCamera");
-			if (cam.GetComponent<Animation>() == null) Scenes.Add<Animation>(cam, a => a.AddClip("camshake1", 0.5f, WrapMode.Once));
+			// the nuke shakes the main camera
+			Scenes.Add<Animation>(GameObject.FindWithTag("MainCamera"), a => a.AddClip("camshake1", 0.5f, WrapMode.Once));
 
 			// Ship status: its death effect; bombs and nukes in the game; PC keys; the wheel.
 			ship.GetComponent<StatusShip>().deadEff = Eff("EffShipDead");
@@ -112,7 +112,8 @@ namespace Player
 
 			// Steering: Setjoy shows the touch control (GamePlayController takes the old "joy" away); the goal saves the gun.
 			GameObject.Find("Setjoy").GetComponent<Setjoy>().joy = Scenes.Obj("ControlLR", new Vector3(0, 1000, 0));
-			Scenes.Add<saveguner>(GameObject.Find("GamePlay").GetComponent<GamePlayController>().Goal);
+			GamePlayController gc = GameObject.Find("GamePlay").GetComponent<GamePlayController>();
+			if (gc != null) Scenes.Add<saveguner>(gc.Goal);
 
 			// The jellyfish blob (tag "jellyHob"), thrown by a jellyfish: shaking frees the ship.
 			GameObject pic = Scenes.Obj("picshake", new Vector3(0, 1000, 0));
@@ -121,15 +122,7 @@ namespace Player
 			// The popups of a lost ship: renew with gems, renew free, the in-app shop.
 			Scenes.Resource("PopupRenew", Popup("PopupRenew", "ButtonRetry", "Retry", "ButtonDead", "DeadSure"));
 			Scenes.Resource("PopupRenewNoGem", Popup("PopupRenewNoGem", "ButtonRetryNoGem", "RetryNoGem", "ButtonDeadNoGem", "DeadSure"));
-			GameObject shop = Scenes.Prefab("Inapp");
-			GameObject gem = Scenes.Button("ButtonLifeGem", shop, "LifeGems", shop);
-			Scenes.Button("Button15Gems", shop, "fivteenGems", shop);
-			Scenes.Button("Button50Gems", shop, "fivetyGems", shop);
-			Scenes.Button("Button100Gems", shop, "oneHunGems", shop);
-			Scenes.Add<FindPlayer>(Scenes.Button("ButtonCloseInapp", null, "OK", shop));
-			Scenes.Add<InappShop>(shop, s => { s.gC = gem; s.gemL = Scenes.Add<UISprite>(Scenes.Obj("gemL", shop)); });
-			Scenes.Add<Inapp>(shop, s => { s.coinsPack = Scenes.Obj("coinsPack", shop); s.gemsPack = Scenes.Obj("gemsPack", shop); });
-			Scenes.Resource("Inapp", Engine.MakePrefab(shop));
+			Scenes.InappPrefab();
 		}
 
 		// A popup whose two buttons FindPlayer points at the ship.

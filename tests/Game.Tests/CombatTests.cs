@@ -122,7 +122,7 @@ namespace Game.Tests
 			Play.Run("send player ApplyDamage 5000", "frames 1", "send ButtonRetry OnClick", "frames 2");
 			Assert.Null(Play.Find("PopupRenew(Clone)"));
 			Assert.Equal("Panel", Play.Find("Inapp(Clone)").transform.parent.name);
-			Play.Run("send Button15Gems OnClick", "frames 2");
+			Play.Run("send Inapp(Clone) fivteenGems", "frames 2");
 			Assert.Equal(0, PlayerPrefs.GetInt("gemStore"));
 
 			Mission("set Lifegem 1");
