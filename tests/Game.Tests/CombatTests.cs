@@ -28,10 +28,15 @@ namespace Game.Tests
 		{
 			Mission();
 			Play.Run("hold 900 300 60");
+			Animation joint = Play.Find("warship_joint").animation;
 			Assert.True(Ship.transform.position.x > 10);
+			Assert.True(joint.IsPlaying("R"));
 			Assert.Equal(0f, MovementShip.current_speed);
 			Play.Run("hold 100 300 30");
 			Assert.True(Ship.transform.position.x < 10);
+			Assert.True(joint.IsPlaying("L"));
+			Play.Run("frames 40");
+			Assert.True(joint.IsPlaying("idle"));
 		}
 
 		[Fact]
