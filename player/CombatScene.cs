@@ -31,7 +31,7 @@ namespace Player
 		// Every monster carries its health; its death shows an effect and counts.
 		public static void Monster(GameObject m, int index)
 		{
-			Scenes.Add<EnemyHp>(m, h => { h.HpEnemy = 3; h.score = 100; h.money = 10; h.deadEff = Eff("EffDie", 2); });
+			Scenes.Add<EnemyHp>(m, h => { h.HpEnemy = 3; h.score = 100; h.money = 10; h.deadEff = Eff("EffDie", 2); h.effSmash = Eff("EffSmash"); h.effLaser = Eff("EffLaser"); });
 			if (index != Shooter) return;
 			m.name = "smallfish";
 			GameObject ball = Shot<waterball>("waterball", 0.5f, w => { w.damage = 1; w.EffSparkMachine = Eff("EffSplash"); });
