@@ -24,22 +24,152 @@ namespace Player
 			return g;
 		}
 
-		// The shooting monster, Monster[5] (no wave script spawns index 5): EnemyAttackStraight plays "attack"
-		// while it is near, the clip's event sends attack2, EnemyFireStraight throws its waterball.
-		public const int Shooter = 5;
+		// The monster kinds by Monster[] index: named as the attack scripts test them (EnemyAttackStraight's
+		// "smallfish(Clone)" …), spread over the indices the wave scripts spawn (AIMap1 … AIMap5 use 0 … 4, the others 6 …).
+		public static readonly string[] Kinds = {
+			"smallfish", "Jellyfish", "FishBlade", "seahorse", "micro_cow", "Monster5",
+			"smallfish", "FishBlade", "croco", "lobster", "icewolf", "pirateship1", "eyeshark", "bamboo", "skeleton 2",
+			"Jellyfish", "micro_cow", "mummy", "Rooster_red", "seahorse", "pirateship3", "Ghost", "drago", "Jellyfish",
+			"smallfish", "FishBlade", "micro_cow", "croco", "skeleton", "icewolf", "eyeshark", "pirateship1", "smallfish", "bamboo", "drago" };
 
-		// Every monster carries its health; its death shows an effect and counts.
+		// The shooting monster the tests put in front of the ship.
+		public const int Shooter = 6;
+
+		// Every monster carries its health (its death shows an effect and counts), its movement and its attack.
+		// The shots face the way their scripts move them: the monsters come in facing +z (the wave scripts give
+		// them the controller's rotation), so a waterball (it flies backwards) goes down the river as it is, and a
+		// forward shot (BulletShootGun, MovementStraightAmmo) is either fired by a monster looking at the ship or given
+		// a negative speed (its script clears it below z 1 or -5, down the river).
 		public static void Monster(GameObject m, int index)
 		{
+			string kind = Kinds[index];
+			m.name = kind;
 			Scenes.Add<EnemyHp>(m, h => { h.HpEnemy = 3; h.score = 100; h.money = 10; h.deadEff = Eff("EffDie", 2); h.effSmash = Eff("EffSmash"); h.effLaser = Eff("EffLaser"); });
-			if (index != Shooter) return;
-			m.name = "smallfish";
-			GameObject ball = Shot<waterball>("waterball", 0.5f, w => { w.damage = 1; w.EffSparkMachine = Eff("EffSplash"); });
-			Transform muzzle = Scenes.Obj("muzzle", m.transform.position + new Vector3(0, 0, -1), m).transform;
-			Scenes.Add<Animation>(m, a => { a.AddClip("idle", 1, WrapMode.Loop); a.AddClip("attack", 0.5f, WrapMode.Once, new AnimationEvent { time = 0.2f, functionName = "attack2", parameter = 1 }); });
-			Scenes.Add<EnemyAttackStraight>(m, e => { e._Character = m; e.machineFreq = 2; });
-			Scenes.Add<EnemyFireStraight>(m, e => { e.waterball = ball; e._waterball = new[] { muzzle }; });
+			GameObject ball = Shot<waterball>("waterball", 0.5f, w => { w.damage = 0.2f; w.EffSparkMachine = Eff("EffSplash"); });
+			GameObject gun = Shot<BulletShootGun>("shootgun", 0.5f, b => { b.Speed = 12; b.damage = 0.2f; b.EffSparkMachine = Eff("EffSpark"); });
+			Vector3 at = m.transform.position;
+			switch (kind)
+			{
+				case "smallfish": Straight(m, 5); Fires(m, 1, 2, ball, null); break;
+				case "FishBlade": Straight(m, 5); Fires(m, 2, 2.5f, ball, null); break;
+				case "croco": Straight(m, 4); Fires(m, 10, 3, ball, null); break;
+				case "Rooster_red": Straight(m, 4); Fires(m, 3, 3, ball, null); break;
+				// the seahorse and the ghost weave across the river as they come down
+				case "seahorse": Straight(m, 5); Scenes.Add<MovementSnake>(m, s => { s.spaceX = 6; s.spin = 1; }); Fires(m, 1, 3, ball, null); break;
+				case "Ghost": Straight(m, 4); Scenes.Add<moveSnake>(m, s => s.spacex = 5); Fires(m, 1, 3, ball, null); break;
+				// the jellyfish spins (Rotate180) and drifts with the river; touching the ship it sends attack2 4:
+				// its blob (tag "jellyHob", PiclookCam) sticks under the ship until iphoneShake counts enough shakes
+				case "Jellyfish":
+					Scenes.Add<MovementState>(m);
+					Straight(m, 1);
+					Scenes.Add<Rotate180>(m);
+					Scenes.Add<EnemyAttackStraight>(m, e => e._Character = m);
+					GameObject blob = Scenes.Prefab("jellyblob", "jellyHob");
+					Scenes.Add<PiclookCam>(blob, p => p.deadEff = Eff("EffJelly"));
+					Scenes.Add<EnemyFireStraight>(m, e => { e.waterball = blob; e._waterball = new Transform[0]; });
+					break;
+				// the cow runs into the ship: its attack clip's event "die" (Cowdie) leaves a blast that hurts the ship;
+				// tagged "props" (shot at, not rammed), so the ship's ram does not kill it before its clip ends
+				case "micro_cow":
+					m.tag = "props";
+					Straight(m, 6);
+					Transform tri = Scenes.Obj("dieTri", at + new Vector3(0, 0, -1), m).transform;
+					GameObject blast = Shot<DamageAmmo>("cowblast", 2, d => { d.damage = 0.5f; d.eff = Eff("EffBlast"); });
+					Scenes.Add<TimeDestroy>(blast, t => t.timer = 0.3f);
+					Scenes.Add<Cowdie>(m, c => { c.Effdie = blast; c.dieTri = tri; });
+					Scenes.Add<Animation>(m, a => { a.AddClip("idle", 1, WrapMode.Loop); a.AddClip("attack", 0.3f, WrapMode.Once, new AnimationEvent { time = 0.2f, functionName = "die", parameter = 1 }); });
+					Scenes.Add<EnemyAttackStraight>(m, e => e._Character = m);
+					break;
+				// the wolf and the mummy come down, then rush and bite within 10 (MovementNearBite); the bite hurts (DamageBamboo)
+				case "icewolf":
+				case "mummy":
+					Straight(m, 5);
+					Scenes.Add<MovementNearBite>(m, n => n.speed = 0);
+					Scenes.Add<Animation>(m);
+					Scenes.Add<EnemyAttackStraight>(m, e => e._Character = m);
+					Scenes.Add<DamageBamboo>(m, d => d.damage = 0.5f);
+					break;
+				// the skeletons turn to the ship and walk at it (ZombiAttack, MovementStraightEnemy backwards), throwing bones
+				case "skeleton":
+				case "skeleton 2":
+					Straight(m, -4);
+					Scenes.Add<ZombiAttack>(m, z => { z.damage = 0.5f; z.Effdie = Eff("EffDie", 2); z.dieTri = m.transform; });
+					Fires(m, 9, 3, null, gun);
+					m.GetComponent<EnemyFireStraight>().LookAtPlayer = true;
+					m.animation.AddClip("Attack1", 0.5f, WrapMode.Once);
+					break;
+				// the bamboo raft: its "bamboo_green" hurts on touch and swings (EnemyAttackStraight's name without "(Clone)")
+				case "bamboo":
+					Straight(m, 5);
+					GameObject green = Scenes.Obj("bamboo_green", at, m);
+					Scenes.Add<SphereCollider>(green, c => { c.radius = 1.5f; c.isTrigger = true; });
+					Scenes.Add<Animation>(green);
+					Scenes.Add<EnemyAttackStraight>(green, e => e._Character = green);
+					Scenes.Add<DamageBamboo>(green, d => d.damage = 0.5f);
+					break;
+				// the lobster comes down slowly, its claws thrown by its clip's events (MovementWait.attack 2)
+				case "lobster":
+					Straight(m, 3);
+					Scenes.Add<MovementWaitLobter>(m, w => w.speed = 5);
+					Scenes.Add<MovementWait>(m, w => { w.speed = 5; w.look = false; w.waterball = ball; w._waterball = Muzzles(m, 2); });
+					Scenes.Add<Animation>(m, a => { a.clip = "claws"; a.AddClip("claws", 3, WrapMode.Loop, new AnimationEvent { time = 1.5f, functionName = "attack", parameter = 2 }); });
+					break;
+				// the pirate ship's gun turret waits within 20 and fires at the ship (MovementWaitEnemy) as the ship goes by
+				case "pirateship1":
+					Straight(m, 3);
+					GameObject turret = Scenes.Obj("turret", at + new Vector3(0, 0, -5), m);
+					Scenes.Add<MovementWaitEnemy>(turret, w => { w.typeammo = gun; w.machineFreq = 2; w.timer = 1; });
+					break;
+				// the pirate ship 3 sways (MovementZigZag1) and fires four missiles from its launchers up high
+				case "pirateship3":
+					Straight(m, 3);
+					Scenes.Add<MovementZigZag1>(m);
+					GameObject rocket = Shot<missile>("missile", 0.5f, r => { r.Speed = 12; r.SpeedY = 2; r.damage = 0.3f; r.EffSparkMachine = Eff("EffSpark"); });
+					Fires(m, 8, 4, null, null);
+					m.GetComponent<EnemyFireStraight>().missile = rocket;
+					for (int i = 3; i < 7; i++) m.GetComponent<EnemyFireStraight>()._waterball[i].position = at + new Vector3(-3 + 2 * (i - 3), 11, 0);
+					break;
+				// the eyeshark slides aside then comes down (MovementSideEnemy), firing laser bolts from both sides
+				case "eyeshark":
+					Scenes.Add<MovementSideEnemy>(m, s => { s.speed = 3; s.direction = 0; s.timer = 2; });
+					GameObject bolt = Shot<laserBeamShip3>("laserShip3", 0.4f, l => { l.damage = 0.02f; l.EffSparkMachine = Eff("EffSpark"); });
+					Scenes.Add<MovementStraightAmmo>(bolt, a => a.speed = -15);
+					Transform[] side = Muzzles(m, 2);
+					Scenes.Add<EnemyAttackSide>(m, e => { e.typeammo = bolt; e.aim = side[0]; e.aim2 = side[1]; e.machineFreq = 2; });
+					break;
+				// the dragon fires three shots at once (EnemyBigAttackStraight); they hurt on touch (DamageAmmo)
+				case "drago":
+					Straight(m, 3);
+					GameObject ammo = Shot<DamageAmmo>("ammo", 0.5f, d => { d.damage = 0.2f; d.eff = Eff("EffSpark"); });
+					Scenes.Add<MovementStraightAmmo>(ammo, a => a.speed = -10);
+					Transform[] three = Muzzles(m, 3);
+					Scenes.Add<EnemyBigAttackStraight>(m, e => { e.typeammo = ammo; e.aim1 = three[0]; e.aim2 = three[1]; e.aim3 = three[2]; e.machineFreq = 2; });
+					break;
+				default: Straight(m, 5); break;
+			}
 			Engine.MakePrefab(m);
+		}
+
+		static void Straight(GameObject m, float speed) { Scenes.Add<MovementStraightEnemy>(m, s => s.speed = speed); }
+
+		// Muzzles across the monster's front.
+		static Transform[] Muzzles(GameObject m, int n)
+		{
+			Transform[] t = new Transform[n];
+			for (int i = 0; i < n; i++) t[i] = Scenes.Obj("muzzle" + i, m.transform.position + new Vector3(-1 + 2f * i / Math.Max(1, n - 1), 0, -1), m).transform;
+			return t;
+		}
+
+		// EnemyAttackStraight plays "attack" while the monster is near (its name decides how near), the clip's event
+		// sends attack2 with the form, EnemyFireStraight throws its waterballs or fires its guns from seven muzzles.
+		static void Fires(GameObject m, int form, float freq, GameObject ball, GameObject gun)
+		{
+			Transform[] muzzles = Muzzles(m, 7);
+			Animation a = Scenes.Add<Animation>(m);
+			a.AddClip("idle", 1, WrapMode.Loop);
+			a.AddClip("attack", 0.5f, WrapMode.Once, new AnimationEvent { time = 0.2f, functionName = "attack2", parameter = form });
+			Scenes.Add<EnemyAttackStraight>(m, e => { e._Character = m; e.machineFreq = freq; });
+			Scenes.Add<EnemyFireStraight>(m, e => { e.waterball = ball; e.shootgun = gun; e._waterball = muzzles; });
 		}
 
 		// The pickups: what each does when the ship touches it. The weapon items spin, so they drift with the

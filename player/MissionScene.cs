@@ -30,11 +30,10 @@ namespace Player
 			return s;
 		}
 
-		// A monster prefab: tag "enemy", a trigger collider, coming straight down the river and leaving below the ship.
+		// A monster prefab: tag "enemy", a trigger collider; the combat scene gives it its movement down the river, attack and health.
 		public static GameObject MonsterPrefab(string name, int index)
 		{
 			GameObject m = Prefab(name, "enemy", 1f);
-			Add<MovementStraightEnemy>(m, s => s.speed = 5);
 			DressMonster(m, index);
 			return m;
 		}
