@@ -188,6 +188,7 @@ namespace Player
 				case "itemLaser": Scenes.Add<itemAmmoLaser1>(item, i => { i.SoundEff = fx; i.Eff = fx; i.item = lv; }); break;
 				case "itemBomb": Scenes.Add<itemBulletBomb>(item, i => { i.SoundEff = fx; i.Eff = fx; i.item = lv; }); break;
 				case "itemSmash": Scenes.Add<itemBulletSmash>(item, i => { i.SoundEff = fx; i.Eff = fx; i.item = lv; }); break;
+				case "itemHelpMan": Scenes.Add<HelpMan>(item, i => { i.SoundEff = fx; i.Eff = fx; i.Score = 50; i.money = 20; }); break;
 			}
 			if (item.GetComponent<itemAmmo3way>() || item.GetComponent<itemAmmoLaser1>() || item.GetComponent<itemBulletBomb>() || item.GetComponent<itemBulletSmash>()) Scenes.Add<MovementState>(item);
 			else Scenes.Add<itemMove>(item, i => i.speed = 5);
@@ -213,6 +214,7 @@ namespace Player
 				Shot<laserBeam>("laserBeam", 6, b => b.EffSparkMachine = spark),
 				Shot<LaserGun>("laserGunBeam", 6, b => { b.damage = 1.5f; b.EffSparkMachine = spark; }),
 				Shot<laserBeamlv3>("laserBeamlv3", 8, b => { b.damage = 2; b.EffSparkMachine = spark; }) };
+			Scenes.Add<effectlaserlv3>(sh.bulletlaser[2]);
 			foreach (GameObject l in sh.bulletlaser) Scenes.Add<TimeDestroy>(l, t => t.timer = 0.1f);
 			GameObject blast = Shot<BulletBomb2>("bombBlast", 3, b => b.damage = 5);
 			GameObject chain = Shot<BulletBombChine>("bombChine", 4, b => b.damage = 0.5f);
@@ -222,8 +224,9 @@ namespace Player
 			GameObject smash = Shot<BulletSmash>("bulletSmash", 0.8f, b => { b.Speed = 20; b.damage = 3; b.EffSparkMachine = spark; });
 			sh.bulletsmash = new[] { smash, smash, Shot<BulletSmashLV3>("bulletSmashLV3", 0.8f, b => { b.Speed = 20; b.damage = 4; b.EffSparkMachine = spark; }) };
 			sh.Power = Shot<limitedBreak>("limitedBreak", 30, b => b.EffSound = Eff("EffBreak"));
-			// the nuke shakes the main camera
+			// the nuke shakes the main camera; UIGameplayandroid lays the HUD out by the camera's aspect
 			Scenes.Add<Animation>(GameObject.FindWithTag("MainCamera"), a => a.AddClip("camshake1", 0.5f, WrapMode.Once));
+			Scenes.Add<UIGameplayandroid>(GameObject.FindWithTag("MainCamera"));
 
 			// Ship status: its death effect; bombs and nukes in the game; PC keys; the wheel.
 			ship.GetComponent<StatusShip>().deadEff = Eff("EffShipDead");

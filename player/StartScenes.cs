@@ -43,6 +43,10 @@ namespace Player
 				s.Loaded = Obj("Loaded", story);
 			});
 			Button("Play", story, "Mode", story);
+			// the shop button: shopMenu shows the same loading sign and loads "store 1"; menu's OnGUI "Story Mode" does nothing
+			GameObject shop = Add<shopMenu>(Obj("shopMenu"), m => m.Loaded = story.GetComponent<Story>().Loaded).gameObject;
+			Button("Shop", shop, "ModeShop", story);
+			Add<menu>(Obj("menu"));
 
 			GameObject control = Obj("control");
 			Add<MainMenu>(control, m =>
