@@ -93,10 +93,12 @@ namespace Player
 				case "skeleton":
 				case "skeleton 2":
 					Straight(m, -4);
+					Scenes.Add<Animation>(m, a => a.AddClip("Attack1", 0.5f, WrapMode.Once));
 					Scenes.Add<ZombiAttack>(m, z => { z.damage = 0.5f; z.Effdie = Eff("EffDie", 2); z.dieTri = m.transform; });
-					Fires(m, 9, 3, null, gun);
-					m.GetComponent<EnemyFireStraight>().LookAtPlayer = true;
-					m.animation.AddClip("Attack1", 0.5f, WrapMode.Once);
+					// its body (EnemyAttackStraight's _Character) plays the throw; ZombiAttack plays the root's idle / Attack1
+					GameObject body = Scenes.Obj("body", at, m);
+					Fires(m, 9, 3, null, gun, body);
+					body.GetComponent<EnemyFireStraight>().LookAtPlayer = true;
 					break;
 				// the bamboo raft: its "bamboo_green" hurts on touch and swings (EnemyAttackStraight's name without "(Clone)")
 				case "bamboo":
@@ -160,16 +162,18 @@ namespace Player
 			return t;
 		}
 
-		// EnemyAttackStraight plays "attack" while the monster is near (its name decides how near), the clip's event
-		// sends attack2 with the form, EnemyFireStraight throws its waterballs or fires its guns from seven muzzles.
-		static void Fires(GameObject m, int form, float freq, GameObject ball, GameObject gun)
+		// EnemyAttackStraight plays "attack" on its _Character (the monster or its body) while the monster is near (its
+		// name decides how near), the clip's event sends attack2 with the form, EnemyFireStraight throws its waterballs
+		// or fires its guns from seven muzzles.
+		static void Fires(GameObject m, int form, float freq, GameObject ball, GameObject gun, GameObject body = null)
 		{
-			Transform[] muzzles = Muzzles(m, 7);
-			Animation a = Scenes.Add<Animation>(m);
+			if (body == null) body = m;
+			Transform[] muzzles = Muzzles(body, 7);
+			Animation a = Scenes.Add<Animation>(body);
 			a.AddClip("idle", 1, WrapMode.Loop);
 			a.AddClip("attack", 0.5f, WrapMode.Once, new AnimationEvent { time = 0.2f, functionName = "attack2", parameter = form });
-			Scenes.Add<EnemyAttackStraight>(m, e => { e._Character = m; e.machineFreq = freq; });
-			Scenes.Add<EnemyFireStraight>(m, e => { e.waterball = ball; e.shootgun = gun; e._waterball = muzzles; });
+			Scenes.Add<EnemyAttackStraight>(m, e => { e._Character = body; e.machineFreq = freq; });
+			Scenes.Add<EnemyFireStraight>(body, e => { e.waterball = ball; e.shootgun = gun; e._waterball = muzzles; });
 		}
 
 		// The pickups: what each does when the ship touches it. The weapon items spin, so they drift with the

@@ -11,7 +11,8 @@ namespace Game.Tests
 	{
 		// Scenes where only a change to the first commit's own behaviour would stop an exception (see the README).
 		// AIMap20: at meter 6 it drops itemGun[Random.Range(0,4)] with no null check, and GamePlayController empties the slots of the weapons not bought.
-		static readonly string[] Left = { "AIMap20" };
+		// AIMap25: the same drop at meter 10, reached within 10 s since its monsters clear (the river runs faster with none left).
+		static readonly string[] Left = { "AIMap20", "AIMap25" };
 
 		public static IEnumerable<object[]> All()
 		{
