@@ -142,8 +142,9 @@ namespace UnityEngine
 		public bool Play(string name)
 		{
 			AnimationState s = this[name];
+			bool playing = s.enabled; // a clip already playing is not rewound
 			foreach (AnimationState o in clips.Values) if (o.layer == s.layer) o.enabled = false;
-			s.enabled = true; s.time = 0;
+			s.enabled = true; if (!playing) s.time = 0;
 			return true;
 		}
 		public void CrossFade(string name) { CrossFade(name, 0.3f); }
