@@ -33,7 +33,8 @@ namespace Player
 				c.Lose = Prefab("Lose", "lose");
 				c.number = Prefab("number");
 				c.targetNum = Obj("targetNum", new Vector3(0, 0, 6)).transform;
-				c.TapPower = new[] { Obj("TapPower1"), Obj("TapPower2"), Obj("TapPower3"), Obj("TapPower4") };
+				c.TapPower = new GameObject[4];
+				for (int i = 0; i < 4; i++) { c.TapPower[i] = Obj("TapPower" + (i + 1)); c.TapPower[i].SetActive(false); }
 				c.spawn = new Transform[5];
 				for (int i = 0; i < 5; i++) c.spawn[i] = Obj("spawn" + i, new Vector3(-8 + 4 * i, 0, 18)).transform;
 				c.pointBoss = Obj("pointBoss", new Vector3(0, 0, 14)).transform;
