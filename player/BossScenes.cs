@@ -5,43 +5,49 @@ namespace Player
 {
 	public static partial class Scenes
 	{
+		// The boss stages: mission 10 · k ends world k (lose hides its Next button there); Boss3 … Boss6 play k = 1 … 4.
 		[Scene("Boss3")]
 		[Scene("Boss4")]
 		[Scene("Boss5")]
 		[Scene("Boss6")]
 		static void BossStage(string name)
 		{
-			MainCamera(new Vector3(0, 30, 6));
-			GameObject ship = Obj("ship", Vector3.zero, null, "player");
-			Add<CharacterController>(ship);
-			Add<SpeedState>(Obj("speed", null, "SpeedState"));
+			Hud hud = MakeHud();
+			River();
+			// the boss stages' river respawns its tiles with SpwanStateBoss
+			SpwanState river = GameObject.Find("SpwanState").GetComponent<SpwanState>();
+			Add<SpwanStateBoss>(river.gameObject, s => { s.deploy = river.deploy; s.subMS = river.subMS; });
+			UnityEngine.Object.Destroy(river);
 
-			// warning[0] is the boss's HP bar (shown with the boss), warning[1] the warning sign (35 s to 40 s).
-			GameObject bar = Obj("BossBar");
+			// warning[0] is the boss's HP bar ("HPBoss", shown with the boss), warning[1] the warning sign (35 s to 40 s).
+			GameObject bar = Obj("BossBar", hud.Panel);
 			GameObject hp = Obj("HPBoss", bar);
 			Add<UISlider>(hp);
 			Add<GUITexture>(hp);
 			Add<GUIHPBoss>(hp);
-			GameObject sign = Obj("warning");
+			GameObject sign = Obj("warning", hud.Panel);
+			Add<UISprite>(sign, w => w.spriteName = "warning");
 
-			GameObject controller = Obj("GamePlay");
-			Add<GamePlayControllerBoss1>(controller, c =>
+			GameObject lose = Prefab("Lose", "lose");
+			Add<GoalLose>(lose, g => g.fadeOutTexture = Texture("fade"));
+			GameObject number = Prefab("number");
+			Add<numberStart>(number);
+			foreach (string w in new[] { "item3way", "itemBomb", "itemSmash", "itemLaser" }) Resource("Weas/" + w, ItemPrefab(w));
+			Add<GamePlayControllerBoss1>(Obj("GamePlay"), c =>
 			{
 				c.itemGun = new GameObject[4];
 				c.warning = new[] { bar, sign };
-				c._score = Label("score");
-				c.Lose = Prefab("Lose", "lose");
-				c.number = Prefab("number");
-				c.targetNum = Obj("targetNum", new Vector3(0, 0, 6)).transform;
-				c.TapPower = new GameObject[4];
-				for (int i = 0; i < 4; i++) { c.TapPower[i] = Obj("TapPower" + (i + 1)); c.TapPower[i].SetActive(false); }
-				c.spawn = new Transform[5];
-				for (int i = 0; i < 5; i++) c.spawn[i] = Obj("spawn" + i, new Vector3(-8 + 4 * i, 0, 18)).transform;
-				c.pointBoss = Obj("pointBoss", new Vector3(0, 0, 14)).transform;
+				c._score = hud.Score; c.Lose = lose; c.number = number; c.TapPower = hud.TapPower;
+				c.targetNum = Obj("targetNum", new Vector3(0, 5, 10)).transform;
+				c.spawn = SpawnPoints();
+				c.pointBoss = Obj("pointBoss", new Vector3(0, 0, 20)).transform;
 				c.Monster = new GameObject[6];
-				for (int i = 0; i < 5; i++) c.Monster[i] = Prefab("monster" + i, "enemy", 1);
+				for (int i = 0; i < 5; i++) c.Monster[i] = MonsterPrefab("Monster" + i, i);
 				c.Monster[5] = BossPrefab(name);
+				c.Lvsubmap = 10 * (name[4] - '2');
 			});
+			Ship(hud, Vector3.zero);
+			PauseMenu();
 		}
 
 		// The boss prefab: its script on the object that holds its clips (so their events reach it), its collider, and
@@ -67,11 +73,13 @@ namespace Player
 					Add<Boss3>(boss, b => { b.Boss = boss; b.stun = stun; b.stunpoint = stunpoint; b.deadEff = dead; b.Won = won; b.machineFreq = 2; b.HpBossMax = 20000; b.score = 5000; b.money = 1000; });
 					break;
 				case "Boss4":
-					anim.AddClip("attack1", 1.5f, WrapMode.Once, Event(1.5f, "look_pp", 0), Event(1.5f, "atimeer", 1));
-					anim.AddClip("attack2", 1.5f, WrapMode.Once, Event(0.2f, "look_pp", 1), Event(1.2f, "look_pp", 0), Event(1.5f, "atimeer", 1));
+					// its "attack1" plays the clip attack2, its "attack2" the clip attack3
+					anim.AddClip("attack2", 1.5f, WrapMode.Once, Event(1.5f, "look_pp", 0), Event(1.5f, "atimeer", 1));
+					anim.AddClip("attack3", 2, WrapMode.Once, Event(0.2f, "look_pp", 1), Event(0.5f, "Timeslow", 1), Event(0.6f, "Timeslow", 2), Event(1, "Timeslow", 3), Event(1.5f, "look_pp", 0), Event(2, "atimeer", 1));
 					Add<Boss4>(boss, b => { b.Boss = boss; b.stun = stun; b.stunpoint = stunpoint; b.deadEff = dead; b.Won = won; b.machineFreq = 2; b.HpBossMax = 20000; b.score = 6000; b.money = 1200; });
 					break;
 				case "Boss5":
+					// its "attack1" plays the clip attack2, its "attack2" the clip attack3
 					anim.AddClip("attack2", 1.5f, WrapMode.Once, Event(1.5f, "atimeer", 1));
 					anim.AddClip("attack3", 1.5f, WrapMode.Once, Event(1.5f, "atimeer", 1));
 					// the crocodile at its side passes its hits on to the boss
@@ -84,7 +92,7 @@ namespace Player
 					anim.AddClip("attack1", 1.5f, WrapMode.Once, Event(1.5f, "atimeer", 1));
 					anim.AddClip("attack2", 1.5f, WrapMode.Once, Event(1.5f, "atimeer", 1));
 					anim.AddClip("attack3", 1.5f, WrapMode.Once, Event(1.5f, "atimeer", 1));
-					Add<Boss6>(boss, b => { b.stun = stun; b.stunpoint = stunpoint; b.deadEff = dead; b.Won = won; b.machineFreq = 2; b.HpBossMax = 40000; b.score = 8000; b.money = 1600; });
+					Add<Boss6>(boss, b => { b.stun = stun; b.stunpoint = stunpoint; b.deadEff = dead; b.Won = won; b.machineFreq = 2; b.HpBossMax = 45000; b.score = 8000; b.money = 1600; });
 					break;
 			}
 			return Engine.MakePrefab(boss);
@@ -95,11 +103,10 @@ namespace Player
 			return new AnimationEvent { time = time, functionName = function, parameter = arg };
 		}
 
-		// What the dead boss leaves: the goal line that comes down the river to the ship and brings "won" (Goalwin).
+		// What the dead boss leaves: the finish (Goalwin) that reaches the ship wherever the boss fell and brings "won".
 		static GameObject WonPrefab()
 		{
-			GameObject won = Prefab("Won", null, 12);
-			Add<MovementState>(won);
+			GameObject won = Prefab("Won", null, 30);
 			Add<Goalwin>(won, g => g.fadeOutTexture = Texture("fade"));
 			return won;
 		}

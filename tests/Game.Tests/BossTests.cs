@@ -49,15 +49,23 @@ namespace Game.Tests
 			Assert.DoesNotContain("Exception", Play.Printed);
 		}
 
+		[Theory]
+		[InlineData("M1-10", "Boss3")]
+		[InlineData("boss2", "Boss4")]
+		public void TheMapsBossNamesLoadTheirBossScenes(string mission, string boss)
+		{
+			Play.Start(mission);
+			Assert.NotNull(Of<GamePlayControllerBoss1>("GamePlay").Monster[5].GetComponent(boss));
+		}
+
 		[Fact]
 		public void TheTimelineDropsOwnedWeaponsAt2AndSendsFiveMonstersAt5()
 		{
 			Play.Start("Boss3");
 			PlayerPrefs.SetInt("LvBomb", 1);
 			Play.Run("load Boss3", "seconds 5.1");
-			GameObject item = Play.Find("Weas/itemBomb(Clone)");
-			Assert.Equal(Play.Find("spawn1").transform.position, item.transform.position);
-			Assert.Null(Play.Find("Weas/item3way(Clone)"));
+			Assert.Equal(Play.Find("spawn1").transform.position.x, Play.Find("itemBomb(Clone)").transform.position.x);
+			Assert.Null(Play.Find("item3way(Clone)"));
 			Assert.Empty(GameObject.FindGameObjectsWithTag("enemy"));
 			Play.Run("seconds 3");
 			Assert.Equal(5, GameObject.FindGameObjectsWithTag("enemy").Length);
@@ -120,6 +128,17 @@ namespace Game.Tests
 			Boss5 boss = Boss("Boss5", 1).GetComponent<Boss5>();
 			Play.Run("send croco ApplyDamage 1000");
 			Assert.Equal(29500, boss.HpBoss1);
+		}
+
+		[Fact]
+		public void TheBossHurtsTheShipItTouches()
+		{
+			GameObject boss = Boss("Boss6", 1);
+			StatusShip ship = Of<StatusShip>("player");
+			float hp = ship.hpship;
+			ship.transform.position = boss.transform.position + new Vector3(0, 0, -3);
+			Play.Run("frames 1");
+			Assert.Equal(hp - 7, ship.hpship);
 		}
 
 		[Fact]
