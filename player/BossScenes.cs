@@ -103,10 +103,12 @@ namespace Player
 			return new AnimationEvent { time = time, functionName = function, parameter = arg };
 		}
 
-		// What the dead boss leaves: the finish (Goalwin) that reaches the ship wherever the boss fell and brings "won".
+		// What the dead boss leaves: the finish that reaches the ship wherever the boss fell, saves its gun (saveguner)
+		// and brings "won" (Goalwin), as the missions' goal does.
 		static GameObject WonPrefab()
 		{
 			GameObject won = Prefab("Won", null, 30);
+			Add<saveguner>(won);
 			Add<Goalwin>(won, g => g.fadeOutTexture = Texture("fade"));
 			return won;
 		}
