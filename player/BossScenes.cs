@@ -40,7 +40,8 @@ namespace Player
 				c._score = hud.Score; c.Lose = lose; c.number = number; c.TapPower = hud.TapPower;
 				c.targetNum = Obj("targetNum", new Vector3(0, 5, 10)).transform;
 				c.spawn = SpawnPoints();
-				c.pointBoss = Obj("pointBoss", new Vector3(0, 0, 20)).transform;
+				// the boss stands within the ship's aim (the "Ray" trigger 8 ahead of it)
+				c.pointBoss = Obj("pointBoss", new Vector3(0, 0, 10)).transform;
 				c.Monster = new GameObject[6];
 				for (int i = 0; i < 5; i++) c.Monster[i] = MonsterPrefab("Monster" + i, i);
 				c.Monster[5] = BossPrefab(name);
