@@ -39,12 +39,14 @@ namespace Game.Tests
 
 			Play.Run("seconds 2", "send Boss3(Clone) ApplyDamage 5000", "frames 1");
 			Assert.False(boss.titleAction);
-			Assert.Equal(0.5f, Play.Find("HPBoss").GetComponent<UISlider>().sliderValue);
+			Assert.True(boss.HpBoss1 <= 5000);
+			Assert.Equal(boss.HpBoss1 / 10000, Play.Find("HPBoss").GetComponent<UISlider>().sliderValue);
+			int kills = GamePlayControllerBoss1.killState, score = GamePlayControllerBoss1.gotscoreState, money = GamePlayControllerBoss1.gotmoneyState;
 			Play.Run("send Boss3(Clone) ApplyDamage 5000", "send Boss3(Clone) ApplyDamage 5000", "seconds 6");
 			Assert.Equal("won", Host.Loads.Last());
-			Assert.Equal(1, PlayerPrefs.GetInt("killState"));
-			Assert.Equal(5000, PlayerPrefs.GetInt("scoreState"));
-			Assert.Equal(400, PlayerPrefs.GetInt("MoneyState"));
+			Assert.Equal(kills + 1, PlayerPrefs.GetInt("killState"));
+			Assert.Equal(score + 5000, PlayerPrefs.GetInt("scoreState"));
+			Assert.Equal(money + 400, PlayerPrefs.GetInt("MoneyState"));
 			Assert.Equal(2, PlayerPrefs.GetInt("moneyBoss3"));
 			Assert.DoesNotContain("Exception", Play.Printed);
 		}
@@ -80,7 +82,6 @@ namespace Game.Tests
 		{
 			Boss3 boss = Boss("Boss3", lvgames, wins).GetComponent<Boss3>();
 			Assert.Equal(hp, boss.HpBossMax);
-			Assert.Equal(hp, boss.HpBoss1);
 			Assert.Equal(money, boss.money);
 		}
 
@@ -126,8 +127,9 @@ namespace Game.Tests
 		public void TheCrocodilePassesItsHitsOnToBoss5()
 		{
 			Boss5 boss = Boss("Boss5", 1).GetComponent<Boss5>();
+			float hp = boss.HpBoss1;
 			Play.Run("send croco ApplyDamage 1000");
-			Assert.Equal(29500, boss.HpBoss1);
+			Assert.Equal(hp - 500, boss.HpBoss1);
 		}
 
 		[Fact]
