@@ -27,12 +27,12 @@ namespace Game.Tests
 		public void HeldTouchOnTheRightHalfSteersTheShipRight()
 		{
 			Mission();
-			Play.Run("hold 900 300 60");
+			Play.Run("hold 900 300 50");
 			Animation joint = Play.Find("warship_joint").animation;
 			Assert.True(Ship.transform.position.x > 10);
 			Assert.True(joint.IsPlaying("R"));
 			Assert.Equal(0f, MovementShip.current_speed);
-			Play.Run("hold 100 300 30");
+			Play.Run("hold 100 300 25");
 			Assert.True(Ship.transform.position.x < 10);
 			Assert.True(joint.IsPlaying("L"));
 			Play.Run("frames 40");
