@@ -39,6 +39,7 @@ namespace Game.Tests
 		[Theory]
 		[InlineData("drago", "ammo(Clone)")]             // EnemyBigAttackStraight: three DamageAmmo shots at once
 		[InlineData("pirateship1", "shootgun(Clone)")]   // its turret's MovementWaitEnemy fires BulletShootGun at the ship
+		[InlineData("lobster", "waterball(Clone)")]      // its looping clip's event: MovementWait.attack 2, a waterball from each claw
 		[InlineData("pirateship3", "missile(Clone)")]    // the attack clip's attack2 8: four missiles that turn to the ship
 		public void AShootingMonstersShotsHurtTheShip(string kind, string shot)
 		{
