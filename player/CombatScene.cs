@@ -44,7 +44,7 @@ namespace Player
 		{
 			string kind = Kinds[index];
 			m.name = kind;
-			Scenes.Add<EnemyHp>(m, h => { h.HpEnemy = 3; h.score = 100; h.money = 10; h.deadEff = Eff("EffDie", 2); h.effSmash = Eff("EffSmash"); h.effLaser = Eff("EffLaser"); });
+			Scenes.Add<EnemyHp>(m, h => { h.HpEnemy = 3; h.score = 100; h.money = 10; h.deadEff = Eff("EffDie", 2); });
 			GameObject ball = Shot<waterball>("waterball", 0.5f, w => { w.damage = 0.2f; w.EffSparkMachine = Eff("EffSplash"); });
 			GameObject gun = Shot<BulletShootGun>("shootgun", 0.5f, b => { b.Speed = 12; b.damage = 0.2f; b.EffSparkMachine = Eff("EffSpark"); });
 			Vector3 at = m.transform.position;

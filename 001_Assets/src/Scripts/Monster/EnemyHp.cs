@@ -5,8 +5,6 @@ public class EnemyHp : MonoBehaviour {
 	public int score;
 	public int money;
 	public GameObject deadEff;
-	public GameObject effSmash;
-	public GameObject effLaser;
 	private bool dead;
 	// Use this for initialization
 	void Start () {
@@ -42,15 +40,5 @@ public class EnemyHp : MonoBehaviour {
 	
 	void ApplyDamagePlayer (float damage){
 		ApplyDamage(damage);
-	}
-	
-	void EffectSmash (int sm){
-		if(sm == 1 && effSmash)
-			Instantiate(effSmash, transform.position, transform.rotation);
-	}
-	
-	void EffectLaser (int la){
-		if(la == 1 && effLaser)
-			Instantiate(effLaser, transform.position, transform.rotation);
 	}
 }
