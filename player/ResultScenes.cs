@@ -5,21 +5,27 @@ namespace Player
 {
 	public static partial class Scenes
 	{
-		[Scene("won")]
-		static void Won()
+		static GameObject ResultPanel(out UILabel money, out UILabel score, out UILabel kill)
 		{
 			MainCamera(Vector3.zero);
 			GameObject panel = Obj("Panel");
-			UILabel money = Label("money", panel), score = Label("score", panel), kill = Label("kill", panel);
+			money = Label("money", panel); score = Label("score", panel); kill = Label("kill", panel);
+			return panel;
+		}
+
+		[Scene("won")]
+		static void Won()
+		{
+			UILabel money, score, kill;
+			GameObject panel = ResultPanel(out money, out score, out kill);
 			Add<wonText>(Obj("wonText", panel), w => { w.money = money; w.score = score; w.kill = kill; });
 		}
 
 		[Scene("lose")]
 		static void Lose()
 		{
-			MainCamera(Vector3.zero);
-			GameObject panel = Obj("Panel");
-			UILabel money = Label("money", panel), score = Label("score", panel), kill = Label("kill", panel);
+			UILabel money, score, kill;
+			GameObject panel = ResultPanel(out money, out score, out kill);
 			Add<loseText>(Obj("loseText", panel), l => { l.money = money; l.score = score; l.kill = kill; });
 			GameObject lose = Obj("lose", panel);
 			GameObject next = Button("Next", lose, "next", panel);

@@ -8,10 +8,7 @@ namespace Game.Tests
 {
 	public class CombatTests
 	{
-		static GameObject Ship { get { return GameObject.FindWithTag("player"); } }
-		static StatusShip Status { get { return Ship.GetComponent<StatusShip>(); } }
 		static GamePlayController Controller { get { return Play.Find("GamePlay").GetComponent<GamePlayController>(); } }
-		static GameObject Put(GameObject prefab, Vector3 at) { return (GameObject)Object.Instantiate(prefab, at, Quaternion.identity); }
 		static int Count(string name) { return Engine.Objects.Count(g => g.name == name); }
 
 		static void Mission(params string[] prefs)
@@ -29,11 +26,11 @@ namespace Game.Tests
 			Mission();
 			Play.Run("hold 900 300 50");
 			Animation joint = Play.Find("warship_joint").animation;
-			Assert.True(Ship.transform.position.x > 10);
+			Assert.True(Play.Ship.transform.position.x > 10);
 			Assert.True(joint.IsPlaying("R"));
 			Assert.Equal(0f, MovementShip.current_speed);
 			Play.Run("hold 100 300 25");
-			Assert.True(Ship.transform.position.x < 10);
+			Assert.True(Play.Ship.transform.position.x < 10);
 			Assert.True(joint.IsPlaying("L"));
 			Play.Run("frames 40");
 			Assert.True(joint.IsPlaying("idle"));
@@ -43,12 +40,12 @@ namespace Game.Tests
 		public void WithSaveCtr1TheShipSteersByTiltAfterItsFirstThreeSeconds()
 		{
 			Mission("set saveCtr 1");
-			Assert.False(Ship.GetComponent<MovementShip>().enabled);
+			Assert.False(Play.Ship.GetComponent<MovementShip>().enabled);
 			Assert.False(Engine.Objects.First(g => g.name == "ControlLR").activeSelf);
 			Play.Run("tilt 0 -1 0", "seconds 2.5");
-			Assert.Equal(0f, Ship.transform.position.x);
+			Assert.Equal(0f, Play.Ship.transform.position.x);
 			Play.Run("seconds 1");
-			Assert.True(Ship.transform.position.x > 0);
+			Assert.True(Play.Ship.transform.position.x > 0);
 		}
 
 		[Fact]
@@ -56,10 +53,10 @@ namespace Game.Tests
 		{
 			Mission();
 			Play.Run("send player ApplyDamage 0.5");
-			Assert.Equal(0.5f, Status.armorship, 2);
-			Assert.Equal(5f, Status.hpship);
+			Assert.Equal(0.5f, Play.Status.armorship, 2);
+			Assert.Equal(5f, Play.Status.hpship);
 			Play.Run("send player ActionArmor 1", "frames 1", "send player ApplyDamage 5000");
-			Assert.Equal(5f, Status.hpship);
+			Assert.Equal(5f, Play.Status.hpship);
 			Play.Run("seconds 10", "send player ApplyDamage 5000", "frames 1");
 			GameObject popup = Play.Find("PopupRenew(Clone)");
 			Assert.Equal("Panel", popup.transform.parent.name);
@@ -70,7 +67,7 @@ namespace Game.Tests
 		public void AMonsterInsideTheAimRayIsShotUntilItDiesAndCounts()
 		{
 			Mission("set damagestore 1.0");
-			GameObject m = Put(Controller.Monster[6], new Vector3(0, 0, 12));
+			GameObject m = Play.Put(Controller.Monster[6], new Vector3(0, 0, 12));
 			Play.Run("frames 60");
 			Assert.True(m == null);
 			Assert.True(Count("bulletNormal(Clone)") > 0);
@@ -87,11 +84,11 @@ namespace Game.Tests
 		{
 			Mission();
 			Play.Run("seconds 2");
-			Put(Controller.Monster[CombatScene.Shooter], new Vector3(0, 0, 29));
+			Play.Put(Controller.Monster[CombatScene.Shooter], new Vector3(0, 0, 29));
 			Play.Run("frames 20");
 			Assert.True(Count("waterball(Clone)") > 0);
 			Play.Run("seconds 4");
-			Assert.True(Status.armorship < Status.Maxarmorship);
+			Assert.True(Play.Status.armorship < Play.Status.Maxarmorship);
 		}
 
 		[Fact]
@@ -99,13 +96,13 @@ namespace Game.Tests
 		{
 			Mission("set LvMachine 2");
 			Play.Run("send player ApplyDamage 3");
-			Assert.Equal(2f, Status.hpship);
-			Put(Controller.itemSubs.First(i => i.name == "itemHealth"), new Vector3(0, 0, 4));
+			Assert.Equal(2f, Play.Status.hpship);
+			Play.Put(Controller.itemSubs.First(i => i.name == "itemHealth"), new Vector3(0, 0, 4));
 			Play.Run("seconds 1");
-			Assert.Equal(5f, Status.hpship);
-			Put(Engine.Prefabs["Weas/item3way"], new Vector3(0, 0, 1.5f));
+			Assert.Equal(5f, Play.Status.hpship);
+			Play.Put(Engine.Prefabs["Weas/item3way"], new Vector3(0, 0, 1.5f));
 			Play.Run("frames 2");
-			shoot s = Ship.GetComponent<shoot>();
+			shoot s = Play.Ship.GetComponent<shoot>();
 			Assert.Equal(1, s.typeWeapons);
 			Assert.Equal(2, s.machine);
 		}
@@ -118,7 +115,7 @@ namespace Game.Tests
 			Mission("set gemStore 3");
 			Play.Run("send player ApplyDamage 5000", "frames 1", "send ButtonRetry OnClick", "frames 2");
 			Assert.Equal(1f, Time.timeScale);
-			Assert.Equal(5f, Status.hpship);
+			Assert.Equal(5f, Play.Status.hpship);
 			Assert.Equal(2, PlayerPrefs.GetInt("gemStore"));
 			Assert.Null(Play.Find("PopupRenew(Clone)"));
 			Assert.Equal(1, Count("nuker(Clone)"));
@@ -143,8 +140,8 @@ namespace Game.Tests
 		{
 			Mission("set Weaponnumber 2");
 			Play.Run("send player ApplyDamage 5000", "frames 1", "send ButtonDead OnClick", "frames 2");
-			Assert.False(Ship.GetComponent<shoot>().enabled);
-			Assert.False(Ship.GetComponent<MovementShip>().enabled);
+			Assert.False(Play.Ship.GetComponent<shoot>().enabled);
+			Assert.False(Play.Ship.GetComponent<MovementShip>().enabled);
 			Assert.Equal(0, PlayerPrefs.GetInt("Weaponnumber"));
 			Play.Run("seconds 7");
 			Assert.Equal("lose", Host.Loads.Last());
@@ -175,7 +172,7 @@ namespace Game.Tests
 		{
 			Mission();
 			int kills = GamePlayControllerBoss1.killState, score = GamePlayControllerBoss1.gotscoreState;
-			GameObject m = Put(Controller.Monster[6], new Vector3(20, 0, 20));
+			GameObject m = Play.Put(Controller.Monster[6], new Vector3(20, 0, 20));
 			m.SendMessage("ApplyDamage", 2f);
 			Assert.Equal(0, GamePlayController.killState);
 			m.SendMessage("ApplyDamage", 5f);

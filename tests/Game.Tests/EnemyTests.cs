@@ -9,27 +9,24 @@ namespace Game.Tests
 {
 	public class EnemyTests
 	{
-		static GameObject Ship { get { return GameObject.FindWithTag("player"); } }
-		static StatusShip Status { get { return Ship.GetComponent<StatusShip>(); } }
 		static GameObject Kind(string kind) { return Play.Find("GamePlay").GetComponent<GamePlayController>().Monster[Array.IndexOf(CombatScene.Kinds, kind)]; }
-		static GameObject Put(GameObject prefab, Vector3 at) { return (GameObject)UnityEngine.Object.Instantiate(prefab, at, Quaternion.identity); }
 
 		// A mission whose ship does not shoot, so the monsters live until they leave or touch it.
 		static void Mission(string scene = "AIMap29")
 		{
 			Play.Start("logo");
 			Play.Run("load " + scene, "frames 2");
-			Ship.GetComponent<shoot>().enabled = false;
+			Play.Ship.GetComponent<shoot>().enabled = false;
 		}
 
 		// Steps until the ship's HP + armour drops in one frame (armour regenerates in between).
 		static bool Hurt(int frames)
 		{
-			float last = Status.hpship + Status.armorship;
+			float last = Play.Status.hpship + Play.Status.armorship;
 			for (int i = 0; i < frames; i++)
 			{
 				Engine.Step();
-				float now = Status.hpship + Status.armorship;
+				float now = Play.Status.hpship + Play.Status.armorship;
 				if (now < last - 0.01f) return true;
 				last = now;
 			}
@@ -44,7 +41,7 @@ namespace Game.Tests
 		public void AShootingMonstersShotsHurtTheShip(string kind, string shot)
 		{
 			Mission();
-			Put(Kind(kind), new Vector3(0, 0, 22));
+			Play.Put(Kind(kind), new Vector3(0, 0, 22));
 			for (int f = 0; f < 600 && !Engine.Objects.Any(g => g.name == shot); f++) Engine.Step();
 			Assert.True(Hurt(300));
 		}
@@ -53,9 +50,9 @@ namespace Game.Tests
 		public void SideZigZagAndSnakeMonstersWeaveDownTheRiverAndLeavePastTheShip()
 		{
 			Mission();
-			Ship.transform.position = new Vector3(40, 0, 0);    // out of their way: none is rammed
+			Play.Ship.transform.position = new Vector3(40, 0, 0);    // out of their way: none is rammed
 			string[] kinds = { "eyeshark", "pirateship3", "seahorse", "Ghost" };
-			GameObject[] ms = kinds.Select((k, i) => Put(Kind(k), new Vector3(-8 + 3 * i, 0, 20))).ToArray();
+			GameObject[] ms = kinds.Select((k, i) => Play.Put(Kind(k), new Vector3(-8 + 3 * i, 0, 20))).ToArray();
 			float[] minX = ms.Select(m => m.transform.position.x).ToArray(), maxX = minX.ToArray();
 			float[] minZ = ms.Select(m => m.transform.position.z).ToArray();
 			for (int f = 0; f < 1200 && ms.Any(m => m != null); f++)
@@ -78,7 +75,7 @@ namespace Game.Tests
 		{
 			// the wolf comes down, rushes within 10 (MovementNearBite) and bites; the ship's ram kills it
 			Mission();
-			GameObject wolf = Put(Kind("icewolf"), new Vector3(4, 0, 20));
+			GameObject wolf = Play.Put(Kind("icewolf"), new Vector3(4, 0, 20));
 			Assert.True(Hurt(300));
 			Engine.Step();
 			Assert.True(wolf == null);
@@ -86,7 +83,7 @@ namespace Game.Tests
 
 			// the cow ("props": not rammed) runs into the ship, its attack clip's "die" leaves the blast that hurts
 			Mission();
-			GameObject cow = Put(Kind("micro_cow"), new Vector3(0, 0, 8));
+			GameObject cow = Play.Put(Kind("micro_cow"), new Vector3(0, 0, 8));
 			Assert.True(Hurt(120));
 			Assert.NotNull(Play.Find("EffBlast(Clone)"));
 			Engine.Step();
@@ -95,7 +92,7 @@ namespace Game.Tests
 
 			// the skeleton turns to the ship and walks at it (ZombiAttack, its MovementStraightEnemy backwards), throwing bones
 			Mission();
-			GameObject skeleton = Put(Kind("skeleton 2"), new Vector3(6, 0, 20));
+			GameObject skeleton = Play.Put(Kind("skeleton 2"), new Vector3(6, 0, 20));
 			for (int f = 0; f < 300 && !Engine.Objects.Any(g => g.name == "shootgun(Clone)"); f++) Engine.Step();
 			Assert.True(skeleton.transform.position.x < 5 && skeleton.transform.position.z < 18);
 			Assert.Contains(Engine.Objects, g => g.name == "shootgun(Clone)");
@@ -103,12 +100,12 @@ namespace Game.Tests
 
 			// the jellyfish drifts with the river, spinning; on the ship its blob sticks under it and the shake sign shows
 			Mission();
-			GameObject jelly = Put(Kind("Jellyfish"), new Vector3(0, 0, 20));
+			GameObject jelly = Play.Put(Kind("Jellyfish"), new Vector3(0, 0, 20));
 			float turned = 0;
 			for (int f = 0; f < 200 && jelly != null; f++) { Engine.Step(); if (jelly != null) turned = Math.Max(turned, jelly.transform.eulerAngles.y); }
 			Assert.True(turned > 90);
 			GameObject blob = GameObject.FindWithTag("jellyHob");
-			Assert.Equal(Ship.transform, blob.transform.parent);
+			Assert.Equal(Play.Ship.transform, blob.transform.parent);
 			Play.Run("frames 2");
 			Assert.True(Play.Find("picshake").activeSelf);
 		}
@@ -117,7 +114,7 @@ namespace Game.Tests
 		public void HelpManCountsItsScoreAndMoneyOnTheShip()
 		{
 			Mission("AIMap3a");
-			Put(Play.Find("GamePlay").GetComponent<AIMap3a>().itemGunandGoals[8], new Vector3(0, 0, 3));
+			Play.Put(Play.Find("GamePlay").GetComponent<AIMap3a>().itemGunandGoals[8], new Vector3(0, 0, 3));
 			Play.Run("seconds 1");
 			Assert.Equal(50, GamePlayController.gotscoreState);
 			Assert.Equal(20, GamePlayController.gotmoneyState);

@@ -21,5 +21,8 @@ namespace Game.Tests
 		public static void Run(params string[] lines) { foreach (string l in lines) Host.Run(l); }
 		public static GameObject Find(string name) { return GameObject.Find(name); }
 		public static string Printed { get { return Out.ToString(); } }
+		public static GameObject Ship { get { return GameObject.FindWithTag("player"); } }
+		public static StatusShip Status { get { return Ship.GetComponent<StatusShip>(); } }
+		public static GameObject Put(GameObject prefab, Vector3 at) { return (GameObject)Object.Instantiate(prefab, at, Quaternion.identity); }
 	}
 }
