@@ -54,11 +54,9 @@ namespace Player
 		static void TouchFrame(Touch t, bool tap)
 		{
 			Input.touches = new[] { t };
-			Input.SetMouse(t.position, t.phase == TouchPhase.Began, t.phase != TouchPhase.Ended);
 			if (tap) GUI.Tap = new Vector2(t.position.x, Screen.height - t.position.y);
 			Engine.Step();
 			Input.touches = new Touch[0];
-			Input.SetMouse(t.position, false, false);
 		}
 		public static void Tap(float x, float y)
 		{

@@ -1,6 +1,5 @@
 // Stand-in for NGUI's widgets: labels, sprites, sliders and the button that sends a message when clicked.
 using UnityEngine;
-using AnimationOrTween;
 
 public class UIWidget : MonoBehaviour
 {
@@ -29,11 +28,10 @@ public class UIButtonMessage : MonoBehaviour
 {
 	public GameObject target;
 	public string functionName;
-	public Trigger trigger = Trigger.OnClick;
 
 	void OnClick()
 	{
-		if (trigger != Trigger.OnClick || string.IsNullOrEmpty(functionName)) return;
+		if (string.IsNullOrEmpty(functionName)) return;
 		GameObject t = target != null ? target : gameObject;
 		t.SendMessage(functionName);
 	}

@@ -6,13 +6,11 @@ public class RevMob
 {
 	public enum Test { DISABLED, WITH_ADS, WITHOUT_ADS }
 
-	public Dictionary<string, string> appIds;
-	public string listener;
 	public Test testingMode = Test.DISABLED;
 
 	public static RevMob Start(Dictionary<string, string> appIds, string gameObjectName)
 	{
-		return new RevMob { appIds = appIds, listener = gameObjectName };
+		return new RevMob();
 	}
 	public void SetTestingMode(Test mode) { testingMode = mode; }
 	public bool IsDevice() { return false; }

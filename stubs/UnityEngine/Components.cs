@@ -12,13 +12,11 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		public Texture mainTexture;
-		public Color color = Color.white;
 		readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>(), scales = new Dictionary<string, Vector2>();
 		public void SetTextureOffset(string prop, Vector2 offset) { offsets[prop] = offset; }
 		public Vector2 GetTextureOffset(string prop) { Vector2 v; offsets.TryGetValue(prop, out v); return v; }
 		public void SetTextureScale(string prop, Vector2 scale) { scales[prop] = scale; }
-		public Vector2 GetTextureScale(string prop) { Vector2 v; return scales.TryGetValue(prop, out v) ? v : new Vector2(1, 1); }
-		internal Material Copy() { Material m = new Material { mainTexture = mainTexture, color = color }; foreach (var p in offsets) m.offsets[p.Key] = p.Value; foreach (var p in scales) m.scales[p.Key] = p.Value; return m; }
+		internal Material Copy() { Material m = new Material { mainTexture = mainTexture }; foreach (var p in offsets) m.offsets[p.Key] = p.Value; foreach (var p in scales) m.scales[p.Key] = p.Value; return m; }
 	}
 
 	public class Renderer : Component
@@ -29,27 +27,16 @@ namespace UnityEngine
 	}
 	public class MeshRenderer : Renderer { }
 
-	public class LineRenderer : Renderer
-	{
-		public Vector3[] points = new Vector3[2];
-		public void SetPosition(int index, Vector3 position) { if (index >= points.Length) Array.Resize(ref points, index + 1); points[index] = position; }
-		public void SetVertexCount(int count) { Array.Resize(ref points, count); }
-		internal override void Cloned() { base.Cloned(); points = (Vector3[])points.Clone(); }
-	}
+	public class LineRenderer : Renderer { }
 
 	public class Light : Behaviour
 	{
 		public Color color = Color.white;
-		public float intensity = 1;
 	}
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
-		public float volume = 1;
 		public void Play() { }
-		public void Stop() { }
-		public void PlayOneShot(AudioClip c) { }
 	}
 
 	public class Camera : Behaviour
@@ -73,7 +60,6 @@ namespace UnityEngine
 
 	public class GUIElement : Behaviour
 	{
-		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 		// Its rect on the screen: the object's position in viewport units plus the pixel inset.
 		internal Rect ScreenRect(Rect inset)
 		{
@@ -94,7 +80,7 @@ namespace UnityEngine
 		public string text = "";
 	}
 
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+	public enum WrapMode { Once = 1, Loop = 2 }
 
 	public class AnimationEvent
 	{
@@ -119,7 +105,6 @@ namespace UnityEngine
 	{
 		Dictionary<string, AnimationState> clips = new Dictionary<string, AnimationState>();
 		public string clip;
-		public WrapMode wrapMode = WrapMode.Default;
 		public bool playAutomatically = true;   // the default clip plays when the object comes to life
 		bool autoPlayed;
 
@@ -138,7 +123,6 @@ namespace UnityEngine
 			s.length = length; s.wrapMode = mode; s.events.AddRange(events);
 			return s;
 		}
-		public bool isPlaying { get { return clips.Values.Any(s => s.enabled); } }
 		public bool IsPlaying(string name) { AnimationState s; return clips.TryGetValue(name, out s) && s.enabled; }
 		public bool Play() { return clip != null && Play(clip); }
 		public bool Play(string name)
@@ -166,9 +150,8 @@ namespace UnityEngine
 						if (e.parameter == null) SendMessage(e.functionName); else SendMessage(e.functionName, e.parameter);
 				if (s.time >= s.length)
 				{
-					WrapMode w = s.wrapMode == WrapMode.Default ? wrapMode : s.wrapMode;
-					if (w == WrapMode.Loop || w == WrapMode.PingPong) s.time -= s.length;
-					else if (w != WrapMode.ClampForever) { s.enabled = false; s.time = 0; }
+					if (s.wrapMode == WrapMode.Loop) s.time -= s.length;
+					else { s.enabled = false; s.time = 0; }
 				}
 			}
 		}

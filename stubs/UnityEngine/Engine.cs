@@ -185,12 +185,6 @@ namespace UnityEngine
 			if (!any && requireReceiver) NoReceiver(name);
 			return any;
 		}
-		internal static bool Broadcast(GameObject g, string name, object value, bool hasValue)
-		{
-			bool any = Send(g, name, value, hasValue, false);
-			foreach (Transform t in g.transform.children.ToArray()) any |= Broadcast(t.gameObject, name, value, hasValue);
-			return any;
-		}
 		internal static void NoReceiver(string name) { Log("SendMessage " + name + " has no receiver!"); }
 
 		// ---- coroutines ----
@@ -239,19 +233,13 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner, string name)
-		{
-			foreach (Coroutine c in coroutines.ToArray())
-				if (c.owner == owner && (name == null || c.routine.GetType().Name.Contains("<" + name + ">"))) Finish(c);
-		}
-
 		// ---- invokes ----
 		internal static void AddInvoke(MonoBehaviour owner, string method, float time, float repeat)
 		{
 			invokes.Add(new Invocation { owner = owner, method = method, due = clock + time - 1e-9, repeat = repeat });
 		}
-		internal static void CancelInvoke(MonoBehaviour owner, string method) { invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method)); }
-		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(i => i.owner == owner && (method == null || i.method == method)); }
+		internal static void CancelInvoke(MonoBehaviour owner, string method) { invokes.RemoveAll(i => i.owner == owner && i.method == method); }
+		internal static bool IsInvoking(MonoBehaviour owner, string method) { return invokes.Any(i => i.owner == owner && i.method == method); }
 		static void RunInvokes()
 		{
 			foreach (Invocation i in invokes.OrderBy(x => x.due).ToArray())

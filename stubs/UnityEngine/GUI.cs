@@ -3,9 +3,8 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class GUIStyle { public string name = ""; public GUIStyle() { } public GUIStyle(GUIStyle other) { name = other.name; } public static implicit operator GUIStyle(string name) { return new GUIStyle { name = name }; } }
+	public class GUIStyle { public string name = ""; public static implicit operator GUIStyle(string name) { return new GUIStyle { name = name }; } }
 	public class GUISkin : Object { }
-	public class GUIContent { public string text; public Texture image; public GUIContent(string text) { this.text = text; } }
 
 	public static class GUI
 	{
@@ -31,16 +30,11 @@ namespace UnityEngine
 
 		public static bool Button(Rect r, string text) { Record("button", text, r); return Hit(r); }
 		public static bool Button(Rect r, string text, GUIStyle style) { return Button(r, text); }
-		public static bool Button(Rect r, Texture image) { return Button(r, Text(image)); }
-		public static bool Button(Rect r, Texture image, GUIStyle style) { return Button(r, Text(image)); }
-		public static bool Button(Rect r, GUIContent content, GUIStyle style) { return Button(r, content.text); }
 		public static void Label(Rect r, string text) { Record("label", text, r); }
 		public static void Label(Rect r, string text, GUIStyle style) { Label(r, text); }
 		public static void Label(Rect r, Texture image) { Label(r, Text(image)); }
 		public static void Box(Rect r, string text) { Record("box", text, r); }
 		public static void Box(Rect r, string text, GUIStyle style) { Box(r, text); }
-		public static void Box(Rect r, Texture image) { Box(r, Text(image)); }
-		public static void Box(Rect r, Texture image, GUIStyle style) { Box(r, Text(image)); }
 		public static void DrawTexture(Rect r, Texture image) { Record("texture", Text(image), r); }
 		public static int Toolbar(Rect r, int selected, string[] texts)
 		{

@@ -43,7 +43,6 @@ namespace UnityEngine
 		public int layer;
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -85,23 +84,11 @@ namespace UnityEngine
 			foreach (Component c in components) if (!c.destroyed && t.IsInstanceOfType(c)) return c;
 			return null;
 		}
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
-			return null;
-		}
 		public T[] GetComponents<T>() where T : class
 		{
 			List<T> l = new List<T>();
 			foreach (Component c in components) if (!c.destroyed && c is T) l.Add(c as T);
 			return l.ToArray();
-		}
-		public T GetComponentInChildren<T>() where T : class
-		{
-			T c = GetComponent<T>();
-			if (c != null) return c;
-			foreach (Transform t in transform.children) { c = t.gameObject.GetComponentInChildren<T>(); if (c != null) return c; }
-			return null;
 		}
 
 		public Collider collider { get { return GetComponent<Collider>(); } }
@@ -110,24 +97,15 @@ namespace UnityEngine
 		public Light light { get { return GetComponent<Light>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
-		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
 		public void SendMessage(string methodName) { Engine.Send(this, methodName, null, false, true); }
 		public void SendMessage(string methodName, object value) { Engine.Send(this, methodName, value, true, true); }
-		public void SendMessageUpwards(string methodName) { SendMessageUpwards(methodName, null, false); }
-		public void SendMessageUpwards(string methodName, object value) { SendMessageUpwards(methodName, value, true); }
-		void SendMessageUpwards(string methodName, object value, bool hasValue)
+		public void SendMessageUpwards(string methodName)
 		{
 			bool any = false;
-			for (Transform t = transform; t != null; t = t.parent) any |= Engine.Send(t.gameObject, methodName, value, hasValue, false);
+			for (Transform t = transform; t != null; t = t.parent) any |= Engine.Send(t.gameObject, methodName, null, false, false);
 			if (!any) Engine.NoReceiver(methodName);
-		}
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, false); }
-		public void BroadcastMessage(string methodName, object value) { BroadcastMessage(methodName, value, true); }
-		void BroadcastMessage(string methodName, object value, bool hasValue)
-		{
-			if (!Engine.Broadcast(this, methodName, value, hasValue)) Engine.NoReceiver(methodName);
 		}
 
 		public static GameObject Find(string name)
@@ -140,7 +118,6 @@ namespace UnityEngine
 			foreach (GameObject g in Engine.Scene()) if (g.tag == tag && g.activeInHierarchy) return g;
 			return null;
 		}
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			List<GameObject> l = new List<GameObject>();
@@ -161,19 +138,12 @@ namespace UnityEngine
 		public Light light { get { return gameObject.light; } }
 		public Camera camera { get { return gameObject.camera; } }
 		public GUITexture guiTexture { get { return gameObject.guiTexture; } }
-		public GUIText guiText { get { return gameObject.guiText; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type t) { return gameObject.GetComponent(t); }
-		public Component GetComponent(string t) { return gameObject.GetComponent(t); }
-		public T[] GetComponents<T>() where T : class { return gameObject.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
 		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
 		public void SendMessageUpwards(string methodName) { gameObject.SendMessageUpwards(methodName); }
-		public void SendMessageUpwards(string methodName, object value) { gameObject.SendMessageUpwards(methodName, value); }
-		public void BroadcastMessage(string methodName) { gameObject.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object value) { gameObject.BroadcastMessage(methodName, value); }
 
 		// A copy made by Instantiate: per-object state that must not be shared with the original.
 		internal virtual void Cloned() { }
@@ -191,22 +161,16 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-		public Coroutine StartCoroutine(string methodName, object value)
+		public Coroutine StartCoroutine(string methodName)
 		{
 			MethodInfo m = Engine.Method(GetType(), methodName);
 			if (m == null) { Debug.Log("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-			object[] args = m.GetParameters().Length == 0 ? null : new object[] { Engine.Convert(value, m.GetParameters()[0].ParameterType) };
-			return StartCoroutine((IEnumerator)m.Invoke(this, args));
+			return StartCoroutine((IEnumerator)m.Invoke(this, null));
 		}
-		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
 		public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time, -1); }
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
-		public void CancelInvoke() { Engine.CancelInvoke(this, null); }
 		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
-		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
 
 		internal override void Cloned() { awoken = false; started = false; }
 	}

@@ -19,24 +19,21 @@ namespace UnityEngine
 	public class Collision
 	{
 		public Collider collider;
-		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
 	}
 
 	[Flags]
-	public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4, CollidedSides = 1, CollidedAbove = 2, CollidedBelow = 4 }
+	public enum CollisionFlags { None = 0, CollidedBelow = 4 }
 
 	public class CharacterController : Collider
 	{
-		public bool isGrounded;
 		// No ground collider here: the plane y = 0 stops a fall from above it (the river's surface).
 		public CollisionFlags Move(Vector3 motion)
 		{
 			Vector3 p = transform.position + motion;
-			isGrounded = motion.y < 0 && transform.position.y >= 0 && p.y <= 0;
+			bool isGrounded = motion.y < 0 && transform.position.y >= 0 && p.y <= 0;
 			if (isGrounded) p.y = 0;
 			transform.position = p;
-			return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
+			return isGrounded ? CollisionFlags.CollidedBelow : CollisionFlags.None;
 		}
 	}
 
@@ -57,9 +54,7 @@ namespace UnityEngine
 	public static class Physics
 	{
 		public static bool Raycast(Ray ray, out RaycastHit hit) { return Raycast(ray.origin, ray.direction, out hit, float.PositiveInfinity); }
-		public static bool Raycast(Ray ray, out RaycastHit hit, float distance) { return Raycast(ray.origin, ray.direction, out hit, distance); }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { return Raycast(origin, direction, out hit, float.PositiveInfinity); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { RaycastHit h; return Raycast(origin, direction, out h, distance); }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float distance)
 		{
 			hit = new RaycastHit();

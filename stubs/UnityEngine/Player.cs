@@ -18,8 +18,6 @@ namespace UnityEngine
 		public static int sleepTimeout;
 	}
 
-	public static class SleepTimeout { public const int NeverSleep = -1; }
-
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
 	public struct Touch
@@ -30,29 +28,24 @@ namespace UnityEngine
 		public int tapCount;
 	}
 
-	public enum KeyCode { None, Escape, UpArrow, DownArrow, LeftArrow, RightArrow, Space, Return }
+	public enum KeyCode { None, Escape, UpArrow, DownArrow, LeftArrow, RightArrow }
 
 	// What the host set for this frame.
 	public static class Input
 	{
 		public static Touch[] touches = new Touch[0];
 		public static Vector3 acceleration;
-		public static Vector3 mousePosition;
 		internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
-		internal static bool mouseDown, mouseHeld;
 		public static int touchCount { get { return touches.Length; } }
 		public static Touch GetTouch(int i) { return touches[i]; }
 		public static bool GetKey(KeyCode k) { return held.Contains(k) || down.Contains(k); }
 		public static bool GetKeyDown(KeyCode k) { return down.Contains(k); }
-		public static bool GetMouseButton(int b) { return b == 0 && mouseHeld; }
-		public static bool GetMouseButtonDown(int b) { return b == 0 && mouseDown; }
 
 		// host side
 		public static void Press(KeyCode k) { down.Add(k); }
 		public static void Hold(KeyCode k, bool on) { if (on) held.Add(k); else held.Remove(k); }
-		public static void SetMouse(Vector3 position, bool pressed, bool held) { mousePosition = position; mouseDown = pressed; mouseHeld = held; }
-		internal static void EndFrame() { down.Clear(); mouseDown = false; }
-		internal static void Clear() { touches = new Touch[0]; acceleration = Vector3.zero; held.Clear(); down.Clear(); mouseDown = mouseHeld = false; }
+		internal static void EndFrame() { down.Clear(); }
+		internal static void Clear() { touches = new Touch[0]; acceleration = Vector3.zero; held.Clear(); down.Clear(); }
 	}
 
 	public static class Application
@@ -81,15 +74,11 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
 		public static float GetFloat(string key) { return GetFloat(key, 0); }
 		public static float GetFloat(string key, float defaultValue) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string defaultValue) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static void SetFloat(string key, float value) { values[key] = value; }
 		public static void SetString(string key, string value) { values[key] = value; }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteKey(string key) { values.Remove(key); }
 		public static void DeleteAll() { values.Clear(); }
-		public static void Save() { }
 	}
 
 	public static class Resources
@@ -108,7 +97,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Log(message == null ? "Null" : message.ToString()); }
-		public static void LogError(object message) { Log(message); }
 	}
 
 	public static class Handheld

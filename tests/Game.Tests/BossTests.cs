@@ -57,7 +57,7 @@ namespace Game.Tests
 		public void TheMapsBossNamesLoadTheirBossScenes(string mission, string boss)
 		{
 			Play.Start(mission);
-			Assert.NotNull(Of<GamePlayControllerBoss1>("GamePlay").Monster[5].GetComponent(boss));
+			Assert.NotNull(Of<GamePlayControllerBoss1>("GamePlay").Monster[5].GetComponents<Component>().FirstOrDefault(c => c.GetType().Name == boss));
 		}
 
 		[Fact]
@@ -112,7 +112,7 @@ namespace Game.Tests
 		public void EachBossTakesItsShareOfTheDamage(string name, float armoured, float stunned)
 		{
 			GameObject boss = Boss(name, 2);
-			Component script = boss.GetComponent(name);
+			Component script = boss.GetComponents<Component>().First(c => c.GetType().Name == name);
 			System.Func<float> hp = () => (float)script.GetType().GetField("HpBoss1").GetValue(script);
 			float before = hp();
 			Play.Run("send " + boss.name + " ApplyDamage 1000");
