@@ -117,11 +117,12 @@ namespace Player
 		static void Show(GameObject g, string indent)
 		{
 			string comps = string.Join(",", g.GetComponents<Component>().Where(c => !(c is Transform)).Select(c => c.GetType().Name));
-			Engine.Log(indent + g.name + (g.activeInHierarchy ? "" : " (inactive)") + (g.tag != "Untagged" ? " #" + g.tag : "") + " at " + g.transform.position + (comps == "" ? "" : " [" + comps + "]"));
+			string turned = Math.Abs(g.transform.rotation.w) < 0.99999f ? " turned " + g.transform.eulerAngles : "";
+			Engine.Log(indent + g.name + (g.activeInHierarchy ? "" : " (inactive)") + (g.tag != "Untagged" ? " #" + g.tag : "") + " at " + g.transform.position + turned + (comps == "" ? "" : " [" + comps + "]"));
 			foreach (Transform c in g.transform) Show(c.gameObject, indent + "  ");
 		}
 
-		// What the player sees: what OnGUI drew in the last frame, and the texts of the visible labels.
+		// What the player sees: what OnGUI drew in the last frame, the texts of the visible labels and the sliders' values.
 		public static void Shown()
 		{
 			foreach (string d in GUI.Drawn) Engine.Log("  " + d);
@@ -129,6 +130,7 @@ namespace Player
 			{
 				foreach (UILabel l in g.GetComponents<UILabel>()) Engine.Log("  label " + g.name + ": \"" + l.text + "\"");
 				foreach (GUIText t in g.GetComponents<GUIText>()) Engine.Log("  text " + g.name + ": \"" + t.text + "\"");
+				foreach (UISlider b in g.GetComponents<UISlider>()) Engine.Log("  slider " + g.name + ": " + b.sliderValue.ToString("0.##", CultureInfo.InvariantCulture));
 			}
 		}
 

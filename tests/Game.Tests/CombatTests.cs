@@ -52,9 +52,11 @@ namespace Game.Tests
 		public void DamageTakesArmourBeforeHpAndHpZeroShowsTheRenewPopupWithTimeStopped()
 		{
 			Mission();
-			Play.Run("send player ApplyDamage 0.5");
+			Play.Run("send player ApplyDamage 0.5", "frames 1", "screen");
 			Assert.Equal(0.5f, Play.Status.armorship, 2);
 			Assert.Equal(5f, Play.Status.hpship);
+			Assert.Contains("slider Progress BarAR: 0.5", Play.Printed);
+			Assert.Contains("slider Progress BarHP: 1", Play.Printed);
 			Play.Run("send player ActionArmor 1", "frames 1", "send player ApplyDamage 5000");
 			Assert.Equal(5f, Play.Status.hpship);
 			Play.Run("seconds 10", "send player ApplyDamage 5000", "frames 1");
