@@ -84,6 +84,9 @@ namespace Player
 			if (Engine.FrameCount == loadedAt) Engine.Step();
 			GameObject g = GameObject.Find(obj);
 			if (g == null) { Engine.Log("no active object " + obj); return; }
+			// NGUI clicks only an enabled collider; the Got… handlers take what a paid purchase gives (InappPaid calls them).
+			if (function == "OnClick" && g.collider != null && !g.collider.enabled) { Engine.Log("button " + obj + " is disabled"); return; }
+			if (function.StartsWith("Got") && (g.GetComponent<UpShop>() != null || g.GetComponent<InappShop>() != null)) { Engine.Log(function + ": only a paid purchase calls it"); return; }
 			if (arg == null) g.SendMessage(function);
 			else g.SendMessage(function, Value(arg));
 		}
@@ -96,8 +99,11 @@ namespace Player
 			return s;
 		}
 
+		// What only a paid purchase writes.
+		static readonly string[] paid = { "gemStore", "Lifegem", "DBCoinss" };
 		public static void Set(string key, string value)
 		{
+			if (paid.Contains(key)) { Engine.Log(key + ": only a paid purchase writes it"); return; }
 			object v = Value(value);
 			if (v is int) PlayerPrefs.SetInt(key, (int)v);
 			else if (v is float) PlayerPrefs.SetFloat(key, (float)v);

@@ -83,6 +83,11 @@ namespace Player
 		{
 			GameObject g = Obj(name, parent);
 			Add<BoxCollider>(g);
+			return Message(g, target, function);
+		}
+		// One more message the click on g sends (an NGUI button may carry several).
+		public static GameObject Message(GameObject g, GameObject target, string function)
+		{
 			Add<UIButtonMessage>(g, b => { b.target = target; b.functionName = function; });
 			return g;
 		}

@@ -27,10 +27,16 @@ namespace Player
 
 			// The NGUI title: its layout scripts sit on cameras and Find these objects by name.
 			Obj("Sprite (Logo)");
-			Add<menutitle1>(Obj("Mainmenu"));
+			GameObject main = Add<menutitle1>(Obj("Mainmenu")).gameObject;
+			Button("Sidebar", main, "OnVitabarBasicClicked", main);
 			GameObject[] bg = { Obj("Bg 4:3"), Obj("Bg 3:2"), Obj("Bg 16:9") };
 			Add<Camera>(Add<UIMenu>(Obj("UI Camera"), u => u.BgMenu = bg).gameObject);
-			Add<Camera>(Add<UIMenuandroid>(Obj("UI Camera android"), u => { u.BgMenu = bg; u.O = Obj("Credits"); }).gameObject);
+			// the Credits panel starts hidden: its button opens it, its close button hides it
+			GameObject android = Obj("UI Camera android"), credits = Obj("Credits", android);
+			credits.SetActive(false);
+			Add<Camera>(Add<UIMenuandroid>(android, u => { u.BgMenu = bg; u.O = credits; }).gameObject);
+			Button("ButtonCredits", android, "Credits", android);
+			Button("CloseCredits", android, "offcre", credits);
 			GameObject tap = Obj("Sprite (Tap)");
 			Add<AnimPicHide>(tap, a => a.pic = Add<UISlicedSprite>(tap));
 
@@ -43,6 +49,7 @@ namespace Player
 				s.Loaded = Obj("Loaded", story);
 			});
 			Button("Play", story, "Mode", story);
+			Button("Tutorial", story, "ModeTutor", story);
 			// the shop button: shopMenu shows the same loading sign and loads "store 1"; menu's OnGUI "Story Mode" does nothing
 			GameObject shop = Add<shopMenu>(Obj("shopMenu"), m => m.Loaded = story.GetComponent<Story>().Loaded).gameObject;
 			Button("Shop", shop, "ModeShop", story);
@@ -56,6 +63,8 @@ namespace Player
 				m.Right = Button("CtrRight", control, "OnArrowRight", control); m.Left = Button("CtrLeft", control, "OnArrowleft", control);
 				m.BRight = Obj("CtrBRight", control); m.BLeft = Obj("CtrBLeft", control);
 			});
+			Button("CtrBack", control, "OnBack", control);
+			Button("CtrReset", control, "OnReset", control);
 		}
 
 		[Scene("option")]

@@ -5,7 +5,7 @@ namespace Player
 {
 	public static partial class Scenes
 	{
-		// "store" (MapCode, map, lose): UpShop with its labels (shop), the aspect scalers, Back, the ship preview.
+		// "store" (MapCode, map, lose): UpShop with its buttons and labels (shop), the aspect scalers, Back, the ship preview.
 		[Scene("store")]
 		static void Store()
 		{
@@ -17,21 +17,25 @@ namespace Player
 			Add<UIShopandroid>(ui);
 			GameObject page = Obj("StoreMainPage", ui);
 			GameObject up = Obj("UpShop", page);
-			Add<UpShop>(up, s =>
+			UpShop u = Add<UpShop>(up, s =>
 			{
 				Panels(s, page);
 				s.PopupNONET = Obj("PopupNONET", page);
 				s.NoMoney = Obj("NoMoney", page);
-				s.gC = Obj("LifeGemButton", page);
-				s.cC = Obj("CoinDBButton", page);
-				Add<BoxCollider>(s.gC);
-				Add<BoxCollider>(s.cC);
+				s.gC = Button("LifeGemButton", up, "LifeGems", page);
+				s.cC = Button("CoinDBButton", up, "CoinDB", page);
 				s.gemL = Add<UISprite>(Obj("LifeGemSprite", page), l => l.spriteName = "lifegem");
 				s.coinsL = Add<UISprite>(Obj("CoinDBSprite", page), l => l.spriteName = "coinsdouble");
 			});
-			Add<Inapp>(up, i => { i.coinsPack = Obj("coinsPack", up.GetComponent<UpShop>().PopupInapp); i.gemsPack = Obj("gemsPack", up.GetComponent<UpShop>().PopupInapp); });
+			Inapp packs = Add<Inapp>(up, i => { i.coinsPack = Obj("coinsPack", u.PopupInapp); i.gemsPack = Obj("gemsPack", u.PopupInapp); });
 			Add<InappPaid>(up);
-			Labels(Obj("shop", page), page);
+			// the store's own buttons: the packs (paid through the billing), No net's OK, No money's two, back to the title
+			foreach (string f in new[] { "fiveTCoin", "fivetyTCoin", "oneHunTCoin" }) Button(f, up, f, packs.coinsPack);
+			foreach (string f in new[] { "fivteenGems", "fivetyGems", "oneHunGems" }) Button(f, up, f, packs.gemsPack);
+			Button("OK", up, "OK", u.PopupNONET);
+			Button("backOnmoney", up, "backOnmoney", u.NoMoney);
+			Button("buyOnmoney", up, "buyOnmoney", u.NoMoney);
+			Labels(Obj("shop", page), page, u.ButtonMainOff[5], Button("backMenu", up, "backMenu", page));
 			Add<store>(Obj("Back"));
 			ShipPreview(new Vector3(100, 0, 0));
 			StoreEffects();
@@ -45,14 +49,15 @@ namespace Player
 			GameObject page = Obj("StoreMainPage");
 			GameObject up = Obj("upgrade", page);
 			Add<Camera>(up);
-			Add<upgrade>(up, s => Panels(s, page));
-			Labels(Obj("shop", page), page);
+			Labels(Obj("shop", page), page, Add<upgrade>(up, s => Panels(s, page)).ButtonMainOff[5]);
 			Add<store1>(Obj("Back"));
 			GameObject ship = Obj("Ship", new Vector3(100, 0, 0));
 			Add<touchCtrship>(ship);
 		}
 
-		// The arrays and panels UpShop and upgrade share (same field names in both).
+		// The arrays, panels and buttons UpShop and upgrade share (same names in both).
+		// MachineBT0 … 11: the tiers upMachine1 … upSmash3 (each locked once bought); ButtonMainOff0 … 5: the main
+		// page's buttons that guard no click themselves (locked under the popups); a button for each other handler.
 		static void Panels(MonoBehaviour s, GameObject page)
 		{
 			foreach (string f in new[] { "GunMachine", "GunLaser", "GunBomb", "GunSmash", "powerUp" }) Many(s, page, f, 4, false);
@@ -60,30 +65,36 @@ namespace Player
 			Many(s, page, "buttonCanup", 16, false);
 			Many(s, page, "rudder", 16, false);
 			Many(s, page, "CoinGemDel", 8, false);
-			Many(s, page, "MachineBT", 12, true);
-			Many(s, page, "ButtonMainOff", 6, true);
+			GameObject[] tiers = Many(s, page, "MachineBT", 12, true), main = Many(s, page, "ButtonMainOff", 6, true);
+			string[] guns = { "Machine", "Laser", "Bomb", "Smash" }, mains = { "Coins", "Gems", "_clickPower", "slideL", "slideR", "back" };
+			for (int i = 0; i < 12; i++) Message(tiers[i], s.gameObject, "up" + guns[i / 3] + (i % 3 + 1));
+			for (int i = 0; i < 6; i++) Message(main[i], s.gameObject, mains[i]);
+			foreach (string f in new[] { "_clickPowerClose", "openWarnning", "Getpoweron", "Delpoweron", "BuyMachine", "BuyLaser", "BuyBomber", "BuySmash",
+				"BuyBomb", "BuyHealth", "BuyShield", "BuyNuke", "UpHp", "UpArmor", "UpDamage", "UpSpeed" }) Button(f, s.gameObject, f, page);
 			foreach (string f in new[] { "Lchoose", "Rchoose", "warnningShow", "PopupInapp", "powerUp_mac" }) s.GetType().GetField(f).SetValue(s, Obj(f, page));
+			Button("cancleBuy", s.gameObject, "cancleBuy", (GameObject)s.GetType().GetField("PopupInapp").GetValue(s));
+			Button("closeWarnning", s.gameObject, "closeWarnning", (GameObject)s.GetType().GetField("warnningShow").GetValue(s));
 		}
-		static void Many(MonoBehaviour s, GameObject parent, string field, int n, bool button)
+		static GameObject[] Many(MonoBehaviour s, GameObject parent, string field, int n, bool button)
 		{
 			GameObject[] a = new GameObject[n];
 			for (int i = 0; i < n; i++) { a[i] = Obj(field + i, parent); if (button) Add<BoxCollider>(a[i]); }
 			s.GetType().GetField(field).SetValue(s, a);
+			return a;
 		}
 
-		// shop: the labels that show what the store wrote, its tab buttons and pages.
-		static void Labels(GameObject g, GameObject page)
+		// shop: the labels that show what the store wrote, its tab buttons (each locks itself) and pages, the loading sign of the back buttons.
+		static void Labels(GameObject g, GameObject page, params GameObject[] backs)
 		{
+			foreach (GameObject b in backs) Message(b, g, "loading");
 			Add<shop>(g, s =>
 			{
 				foreach (string f in new[] { "_Mcgun", "_Lsgun", "_Bogun", "_Smgun", "bomb", "health", "shield", "nuke", "hpUP", "ArUP", "DaUP", "SpUP", "hpPrice", "arPrice", "daPrice", "spPrice", "Money", "Gem" })
 					typeof(shop).GetField(f).SetValue(s, Label(f, page));
 				foreach (string f in new[] { "shopBt", "upgradeBt", "weaponBt", "itemBt", "shipBt", "powerupBt" })
-				{
-					GameObject b = Obj(f, page);
-					Add<BoxCollider>(b);
-					typeof(shop).GetField(f).SetValue(s, b);
-				}
+					typeof(shop).GetField(f).SetValue(s, Button(f, g, "Control" + f, page));
+				Message(s.shopBt, g, "Shop");
+				Message(s.upgradeBt, g, "upgrade");
 				Many(s, page, "shopPage", 2, false);
 				Many(s, page, "upgradePage", 2, false);
 				Many(s, page, "Max", 4, false);
@@ -115,12 +126,16 @@ namespace Player
 			Add<parentPP>(Obj("Shadow", at));
 		}
 
-		// The "Inapp" popup StatusShip opens in a mission: InappShop's gem items, the coins/gems switch, the paid-purchase hand-on.
+		// The "Inapp" popup StatusShip opens in a mission: InappShop's gem items, the coins/gems switch, the paid-purchase hand-on,
+		// OK to the ship (FindPlayer aims it, as on the renew popups): StatusShip.OK brings back PopupRenew.
 		public static GameObject InappPrefab()
 		{
 			GameObject p = Prefab("Inapp");
-			Add<InappShop>(p, s => { s.gemL = Add<UISprite>(Obj("LifeGemSprite", p)); s.gC = Obj("LifeGemButton", p); Add<BoxCollider>(s.gC); });
-			Add<Inapp>(p, i => { i.coinsPack = Obj("coinsPack", p); i.gemsPack = Obj("gemsPack", p); });
+			Add<InappShop>(p, s => { s.gemL = Add<UISprite>(Obj("LifeGemSprite", p)); s.gC = Button("LifeGemButton", p, "LifeGems", p); });
+			Inapp inapp = Add<Inapp>(p, i => { i.coinsPack = Obj("coinsPack", p); i.gemsPack = Obj("gemsPack", p); });
+			foreach (string f in new[] { "fivteenGems", "fivetyGems", "oneHunGems" }) Button(f, p, f, inapp.gemsPack);
+			foreach (string f in new[] { "clCoins", "clGems" }) Button(f, p, f, p);
+			Add<FindPlayer>(Button("OK", null, "OK", p));
 			Add<InappPaid>(p);
 			Engine.MakePrefab(p);
 			Resource("buy item", Prefab("buy item"));

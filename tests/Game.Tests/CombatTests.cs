@@ -110,25 +110,26 @@ namespace Game.Tests
 		// ---- the rules they rest on ----
 
 		[Fact]
-		public void RetrySpendsGemsOrOpensTheShopAndTheFreeRenewNeedsNone()
+		public void RetryWithoutGemsOpensTheShopWhoseOKReturnsAndOnlyPaidGemsRenew()
 		{
-			Mission("set gemStore 3");
-			Play.Run("send player ApplyDamage 5000", "frames 1", "send ButtonRetry OnClick", "frames 2");
-			Assert.Equal(1f, Time.timeScale);
-			Assert.Equal(5f, Play.Status.hpship);
-			Assert.Equal(2, PlayerPrefs.GetInt("gemStore"));
-			Assert.Null(Play.Find("PopupRenew(Clone)"));
-			Assert.Equal(1, Count("nuker(Clone)"));
-
-			Mission("set gemStore 0");
+			Mission();
 			Play.Run("send player ApplyDamage 5000", "frames 1", "send ButtonRetry OnClick", "frames 2");
 			Assert.Null(Play.Find("PopupRenew(Clone)"));
 			Assert.Equal("Panel", Play.Find("Inapp(Clone)").transform.parent.name);
-			Play.Run("send Inapp(Clone) fivteenGems", "frames 2");
+			Play.Run("send fivteenGems OnClick", "send OK OnClick", "frames 2");
 			Assert.Equal(0, PlayerPrefs.GetInt("gemStore"));
+			Assert.NotNull(Play.Find("PopupRenew(Clone)"));
 
-			Mission("set Lifegem 1");
-			Play.Run("send player ApplyDamage 5000", "frames 1", "send ButtonRetryNoGem OnClick", "frames 2");
+			Play.Paying("send fivteenGems OnClick", "send LifeGemButton OnClick", "frames 2");
+			Play.Run("send ButtonRetry OnClick");
+			Assert.Equal(14, PlayerPrefs.GetInt("gemStore"));
+			Play.Run("frames 2");
+			Assert.Equal(1f, Time.timeScale);
+			Assert.Equal(5f, Play.Status.hpship);
+			Assert.Null(Play.Find("PopupRenew(Clone)"));
+			Assert.Equal(1, Count("nuker(Clone)"));
+
+			Play.Run("load AIMap29", "frames 2", "send player ApplyDamage 5000", "frames 1", "send ButtonRetryNoGem OnClick", "frames 2");
 			Assert.Null(Play.Find("PopupRenewNoGem(Clone)"));
 			Assert.Equal(1f, Time.timeScale);
 			Assert.Equal("2", Play.Find("Label").GetComponent<UILabel>().text);
@@ -148,14 +149,13 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void LimitBreakIsRefusedUntilFourTapPowerAreOn()
+		public void ButtonPowerCantBePressedUntilFourTapPowerAreOn()
 		{
 			Mission();
 			GamePlayController.killall = 15;
-			Play.Run("frames 2");
-			Assert.False(Play.Find("ButtonPower").collider.enabled);
-			Play.Run("send player limitbreak", "frames 1");
-			Assert.Equal(15, GamePlayController.killall);
+			Play.Run("frames 2", "send ButtonPower OnClick", "frames 1");
+			Assert.Contains("button ButtonPower is disabled", Play.Printed);
+			Assert.Equal(0, Count("limitedBreak(Clone)"));
 
 			GamePlayController.killall = 20;
 			Play.Run("frames 2");

@@ -97,8 +97,9 @@ namespace Game.Tests
 		[Fact]
 		public void ResultsDoubleTheMoneyRestartTheMissionAndHideNextAfterAWorld()
 		{
-			Play.Start("logo");
-			Play.Run("set MoneyState 50", "set DBCoinss 1", "load won", "frames 1");
+			Play.Start("store");
+			Play.Paying("send CoinDBButton OnClick");
+			Play.Run("set MoneyState 50", "load won", "frames 1");
 			Assert.Equal("100", Play.Find("money").GetComponent<UILabel>().text);
 
 			Play.Run("set CurrentLv 5", "set nextLv 3", "set scoreState 70", "load lose", "frames 1");

@@ -19,6 +19,13 @@ namespace Game.Tests
 			Host.Start(scene);
 		}
 		public static void Run(params string[] lines) { foreach (string l in lines) Host.Run(l); }
+		// Runs the lines with the billing paying (a test's own call: in play no purchase is paid).
+		public static void Paying(params string[] lines)
+		{
+			GoogleIAB.pays = true;
+			try { Run(lines); }
+			finally { GoogleIAB.pays = false; }
+		}
 		public static GameObject Find(string name) { return GameObject.Find(name); }
 		public static string Printed { get { return Out.ToString(); } }
 		public static GameObject Ship { get { return GameObject.FindWithTag("player"); } }

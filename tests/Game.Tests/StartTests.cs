@@ -85,11 +85,11 @@ namespace Game.Tests
 			Assert.Null(Play.Find("Bg 16:9"));
 			Assert.Equal(128, Play.Find("Mainmenu").transform.localScale.x);
 
-			Play.Run("send CtrRight OnClick", "send control OnBack");
+			Play.Run("send CtrRight OnClick", "send CtrBack OnClick");
 			Assert.Equal(1, PlayerPrefs.GetInt("saveCtr"));
 			Assert.NotNull(Play.Find("Gsensor"));
 			Assert.Null(Play.Find("Button"));
-			Play.Run("send control OnReset");
+			Play.Run("send CtrReset OnClick");
 			Assert.False(PlayerPrefs.HasKey("saveCtr"));
 		}
 

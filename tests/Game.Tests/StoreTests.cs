@@ -19,12 +19,12 @@ namespace Game.Tests
 		public void UpHpSpendsStoreMoneyAndWithoutEnoughShowsNoMoney()
 		{
 			Play.Start("store");
-			Play.Run("set moneyStore 50000", "load store", "frames 1", "send UpShop UpHp", "frames 1");
+			Play.Run("set moneyStore 50000", "load store", "frames 1", "send UpHp OnClick", "frames 1");
 			Assert.Equal(2f, Float("hpstore"));
 			Assert.Equal(49800, Int("moneyStore"));
 			Assert.False(Obj("NoMoney").activeSelf);
 
-			Play.Run("set moneyStore 100", "load store", "frames 1", "send UpShop UpHp", "frames 1");
+			Play.Run("set moneyStore 100", "load store", "frames 1", "send UpHp OnClick", "frames 1");
 			Assert.Equal(2f, Float("hpstore"));
 			Assert.Equal(100, Int("moneyStore"));
 			Assert.True(Obj("NoMoney").activeSelf);
@@ -34,17 +34,22 @@ namespace Game.Tests
 		public void GemsAreGrantedOnlyWhenTheBillingPays()
 		{
 			Play.Start("store");
-			Play.Run("frames 1", "send UpShop fivteenGems", "frames 1");
+			Play.Run("send ButtonMainOff1 OnClick", "send fivteenGems OnClick", "frames 1");
 			Assert.Contains("purchase of com.velnebex.15gems was not paid", Play.Printed);
 			Assert.Equal(0, Int("gemStore"));
-			try
-			{
-				GoogleIAB.pays = true;
-				Play.Run("send UpShop fivteenGems", "frames 1");
-			}
-			finally { GoogleIAB.pays = false; }
+			Play.Paying("send fivteenGems OnClick", "frames 1");
 			Assert.Contains("Got 15 gems", Play.Printed);
 			Assert.Equal(15, Int("gemStore"));
+		}
+
+		[Fact]
+		public void NoCommandCreditsWhatOnlyAPurchaseGives()
+		{
+			Play.Start("store");
+			Play.Run("send UpShop GotfivteenGems 15", "set gemStore 5", "frames 1");
+			Assert.Contains("GotfivteenGems: only a paid purchase calls it", Play.Printed);
+			Assert.Contains("gemStore: only a paid purchase writes it", Play.Printed);
+			Assert.Equal(0, Int("gemStore"));
 		}
 
 		[Fact]
@@ -67,7 +72,7 @@ namespace Game.Tests
 			Play.Start("store");
 			Play.Run("set moneyStore 2000000", "load store", "frames 1");
 			foreach (string up in new[] { "UpHp", "UpArmor", "UpDamage", "UpSpeed" })
-				for (int i = 0; i < 12; i++) Play.Run("send UpShop " + up);
+				for (int i = 0; i < 12; i++) Play.Run("send " + up + " OnClick");
 			Play.Run("frames 1");
 			Assert.Equal(29f, Float("hpstore"));
 			Assert.Equal(24f, Float("armorstore"));
@@ -82,18 +87,22 @@ namespace Game.Tests
 		public void AWeaponTierIsRefusedUntilTheWeaponIsUnlockedWithGems()
 		{
 			Play.Start("store");
-			Play.Run("set moneyStore 50000", "set gemStore 40", "load store", "frames 1", "send UpShop upMachine1", "frames 1");
+			Play.Run("set moneyStore 50000", "load store", "send ButtonMainOff1 OnClick");
+			Play.Paying("send fivetyGems OnClick");
+			Play.Run("send cancleBuy OnClick", "frames 1", "send MachineBT0 OnClick", "frames 1");
 			Assert.Equal(50000, Int("moneyStore"));
 			Assert.Equal(0, Int("LvMachine"));
 
-			Play.Run("send UpShop BuyMachine", "frames 1", "send UpShop upMachine2", "frames 1");
+			// a bought tier's button is off
+			Play.Run("send BuyMachine OnClick", "frames 1", "send MachineBT1 OnClick", "frames 1", "send MachineBT1 OnClick");
+			Assert.Contains("button MachineBT1 is disabled", Play.Printed);
 			Assert.Equal(1, Int("CanBuyMachine"));
-			Assert.Equal(30, Int("gemStore"));
+			Assert.Equal(40, Int("gemStore"));
 			Assert.Equal(2, Int("LvMachine"));
 			Assert.Equal(38000, Int("moneyStore"));
 
 			// the smash carousel shows the smash gun, not the bomber
-			Play.Run("send UpShop BuySmash", "frames 1");
+			Play.Run("send BuySmash OnClick", "frames 1");
 			Assert.Equal(4, Int("Weaponnumber"));
 			Assert.True(Obj("GunSmash0").activeSelf);
 			Assert.False(Obj("GunBomb0").activeSelf);
@@ -102,8 +111,9 @@ namespace Game.Tests
 		[Fact]
 		public void TheWonScreenCreditsDoubledMoneyToTheStore()
 		{
-			Play.Start("nothing");
-			Play.Run("set MoneyState 500", "set DBCoinss 1", "set moneyStore 100", "load won");
+			Play.Start("store");
+			Play.Paying("send CoinDBButton OnClick");
+			Play.Run("set MoneyState 500", "set moneyStore 100", "load won");
 			if (!Engine.Objects.Any(g => g.GetComponent<wonText>() != null))
 			{
 				GameObject won = new GameObject("won");
@@ -132,16 +142,10 @@ namespace Game.Tests
 		public void TheMissionsInappPopupGrantsPaidGemsAndLocksTheLifeGem()
 		{
 			Play.Start("nothing");
-			Play.Run("set gemStore 5");
 			Object.Instantiate(Scenes.InappPrefab());
 			Play.Run("frames 1");
-			try
-			{
-				GoogleIAB.pays = true;
-				Play.Run("send Inapp(Clone) oneHunGems", "send Inapp(Clone) LifeGems", "frames 1");
-			}
-			finally { GoogleIAB.pays = false; }
-			Assert.Equal(105, Int("gemStore"));
+			Play.Paying("send oneHunGems OnClick", "send LifeGemButton OnClick", "frames 1");
+			Assert.Equal(100, Int("gemStore"));
 			Assert.Equal(1, Int("Lifegem"));
 			Assert.Equal("cannotbuy2", Play.Find("LifeGemSprite").GetComponent<UISprite>().spriteName);
 			Assert.False(Play.Find("LifeGemButton").collider.enabled);
@@ -151,23 +155,23 @@ namespace Game.Tests
 		public void TheBuyPopupSwitchesBetweenCoinsAndGems()
 		{
 			Play.Start("store");
-			Play.Run("frames 1", "send UpShop Gems", "frames 1");
+			Play.Run("send ButtonMainOff1 OnClick", "frames 1");
 			Assert.True(Play.Find("gemsPack").activeSelf);
 			Assert.Null(Play.Find("coinsPack"));
 			Assert.False(Play.Find("ButtonMainOff0").collider.enabled);
-			Play.Run("send UpShop Coins", "frames 1");
-			Assert.True(Play.Find("coinsPack").activeSelf);
-			Assert.Null(Play.Find("gemsPack"));
-			Play.Run("send UpShop cancleBuy", "frames 1");
+			Play.Run("send cancleBuy OnClick", "frames 1");
 			Assert.Null(Play.Find("PopupInapp"));
 			Assert.True(Play.Find("ButtonMainOff0").collider.enabled);
+			Play.Run("send ButtonMainOff0 OnClick", "frames 1");
+			Assert.True(Play.Find("coinsPack").activeSelf);
+			Assert.Null(Play.Find("gemsPack"));
 		}
 
 		[Fact]
 		public void BackGoesToTheMapAndBackMenuToTheTitle()
 		{
 			Play.Start("store");
-			Play.Run("send UpShop back", "seconds 2", "load store", "send UpShop backMenu", "seconds 2", "load store 1", "tap 924 668");
+			Play.Run("send ButtonMainOff5 OnClick", "seconds 2", "load store", "send backMenu OnClick", "seconds 2", "load store 1", "tap 924 668");
 			Assert.Equal(new[] { "store", "map", "store", "title", "store 1", "map" }, Host.Loads);
 		}
 	}
