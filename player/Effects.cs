@@ -14,7 +14,7 @@ namespace Player
 		}
 
 		// Missions: beside the river (put under the "SpeedState" object, so they go where it goes): the water whose texture
-		// scrolls, the bobbing wave, the whirlpool, the turning sun, rain frames over the camera, a splash gone after its time.
+		// scrolls, the wave (WaveUp: its PingPong of length -0.5 holds it still), the whirlpool, the turning sun, rain frames over the camera, a splash gone after its time.
 		// (The sliding water, Waveslide/1/2, is the missions' own: it takes SpeedState's Speed on the tag "state2".)
 		public static void RiverEffects(GameObject speed)
 		{

@@ -9,9 +9,9 @@ namespace Player
 		// The mission scenes, one per wave script, in the order of their Lvsubmap (build index 5 on).
 		public static readonly string[] MissionOrder = Enumerable.Range(1, 29).Select(i => "AIMap" + i).Concat(new[] { "AIMap2a", "AIMap3a" }).ToArray();
 
-		// The boss stages come after the missions, so that a restart (Application.loadedLevel) reloads them.
+		// The boss stages come after the missions, so that a restart (Application.loadedLevel) reloads them; then the scenes loaded only by name.
 		public static readonly string[] BuildList = new[] { "logo", "ChooseLanguage", "title", "map", "store" }.Concat(MissionOrder)
-			.Concat(new[] { "Boss3", "Boss4", "Boss5", "Boss6" }).ToArray();
+			.Concat(new[] { "Boss3", "Boss4", "Boss5", "Boss6", "won", "lose", "option", "challenge", "tutor", "tutorTitle", "store 1" }).ToArray();
 
 		// The map's names for missions -> the scene that plays them. Mission n (its "SubMission" step) plays MissionOrder[n - 1]:
 		// State1 … State6 (001) open "Mw-k" (k 1 … 5) at mission 5 (w - 1) + k; State1a / State2a (002) add "M1-6" … "M1-9"

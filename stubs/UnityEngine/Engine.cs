@@ -126,7 +126,8 @@ namespace UnityEngine
 					if (i >= 0 && i < BuildList.Length) LoadNow(BuildList[i]);
 					else Log("Level " + i + " couldn't be loaded because it is not in the build list");
 				}
-				else LoadNow((string)level);
+				else if (Array.IndexOf(BuildList, SceneAlias == null ? (string)level : SceneAlias((string)level)) >= 0) LoadNow((string)level);
+				else Log("Level '" + level + "' (-1) couldn't be loaded because it has not been added to the build settings.");
 			}
 		}
 
@@ -158,6 +159,7 @@ namespace UnityEngine
 			MethodInfo m = Method(target.GetType(), name);
 			if (m == null) return false;
 			ParameterInfo[] ps = m.GetParameters();
+			if (ps.Length > 0 && !hasValue) { Log("Calling function " + name + " with no parameters but the function requires 1."); return true; }
 			object[] args = ps.Length == 0 ? null : new object[] { Convert(value, ps[0].ParameterType) };
 			try
 			{

@@ -28,7 +28,8 @@ namespace UnityEngine
 		static bool Hit(Rect r) { return Tap.HasValue && Place(r).Contains(Tap.Value); }
 		static string Text(Texture t) { return t == null ? "" : t.name; }
 
-		public static bool Button(Rect r, string text) { Record("button", text, r); return Hit(r); }
+		// The first button drawn under the tap takes it.
+		public static bool Button(Rect r, string text) { Record("button", text, r); if (!Hit(r)) return false; Tap = null; return true; }
 		public static bool Button(Rect r, string text, GUIStyle style) { return Button(r, text); }
 		public static void Label(Rect r, string text) { Record("label", text, r); }
 		public static void Label(Rect r, string text, GUIStyle style) { Label(r, text); }

@@ -67,8 +67,7 @@ namespace UnityEngine
 				float miss = (oc - d * along).magnitude;
 				if (miss > r) continue;
 				float t = along - (float)Math.Sqrt(r * r - miss * miss);
-				if (t < 0) t = 0;
-				if (along + r < 0 || t > best) continue;
+				if (t < 0 || t > best) continue;
 				best = t;
 				hit = new RaycastHit { collider = c, distance = t, point = origin + d * t };
 			}

@@ -52,7 +52,7 @@ namespace Game.Tests
 		{
 			Play.Start("store 1");
 			Scenes.AddAds(null);
-			Play.Run("frames 1", "tap 170 45", "send GameObject AdDidFail");
+			Play.Run("frames 1", "tap 170 45", "send GameObject AdDidFail Fullscreen");
 			Assert.Contains("[RevMob Sample App - JavaScript] Starting Session", Play.Printed);
 			Assert.DoesNotContain("] Show Fullscreen", Play.Printed);
 			Assert.DoesNotContain("[RevMob] no ad", Play.Printed);
