@@ -32,6 +32,9 @@ namespace Player
 			GameObject bless = Prefab("bless", "Bless", 1);
 			Add<Godder>(bless);
 
+			// The ground the downward rays of Btskill, Btwalk and HpPlayer hit: a wide sphere whose top lies 0.6 under the
+			// player, clear of its controller (radius 0.5), which the plane y = 0 stops.
+			Add<SphereCollider>(Obj("floor", new Vector3(0, -1000.6f, 0)), c => c.radius = 1000);
 			GameObject player = Obj("player", Vector3.zero, null, "player");
 			Add<CharacterController>(player);
 			Add<Animation>(player);

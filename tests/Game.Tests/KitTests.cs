@@ -59,6 +59,8 @@ namespace Game.Tests
 			Assert.Null(Player.GetComponent<Btwalk>());
 			Assert.Equal(0.5f, Time.timeScale);
 			Assert.True(Player.animation.IsPlaying("dead"));
+			Play.Run("seconds 1");
+			Assert.Equal(-0.5f, Player.transform.position.y, 2);
 		}
 
 		[Fact]
