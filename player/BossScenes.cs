@@ -41,7 +41,7 @@ namespace Player
 				c.targetNum = Obj("targetNum", new Vector3(0, 5, 10)).transform;
 				c.spawn = SpawnPoints();
 				// the boss stands within the ship's aim (the "Ray" trigger 8 ahead of it)
-				c.pointBoss = Obj("pointBoss", new Vector3(0, 0, 10)).transform;
+				c.pointBoss = Obj("pointBoss", new Vector3(0, 0, 8)).transform;
 				c.Monster = new GameObject[6];
 				for (int i = 0; i < 5; i++) c.Monster[i] = MonsterPrefab("Monster" + i, i);
 				c.Monster[5] = BossPrefab(name);
@@ -56,7 +56,8 @@ namespace Player
 		public static GameObject BossPrefab(string name)
 		{
 			GameObject boss = Obj(name, null, "Boss");
-			Add<SphereCollider>(boss, c => { c.radius = 3; c.isTrigger = true; });
+			// its trigger reaches the ship's line (z 0) from pointBoss: a ship that steers under it is hit (its OnTriggerEnter)
+			Add<SphereCollider>(boss, c => { c.radius = 8; c.isTrigger = true; });
 			Transform stunpoint = Obj("stunpoint", new Vector3(0, 4, 0), boss).transform;
 			Animation anim = Add<Animation>(boss);
 			anim.AddClip("open", 2, WrapMode.Once, Event(2, "OpenTime", 1));

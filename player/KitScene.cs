@@ -43,7 +43,7 @@ namespace Player
 			Add<MeshRenderer>(headF);
 			Add<animateUv>(headF);
 			Add<Btwalk>(player, w => { w.walkLButton = walkL; w.walkRButton = walkR; w.jumpButton = jump; });
-			Add<Btskill>(player, s => { s.SkButton = skill; s.FireBall = fireBall; s.Stone = stone; s.mute = mute.transform; s.skill = 3; s.vulSpicy = 1; });
+			Add<Btskill>(player, s => { s.SkButton = skill; s.FireBall = fireBall; s.Stone = stone; s.mute = mute.transform; });
 			Add<Btattack>(player, a => { a.AtButton = attack; a.Hit = hit; });
 			Add<HpPlayer>(player, h =>
 			{

@@ -27,23 +27,25 @@ namespace Player
 				for (int i = 0; i < 30; i++) f.l1[i] = Add<Light>(Obj("light" + (i + 1), f.gameObject));
 			});
 
-			// The NGUI map: its camera lays out "shop", "backmenu" and the "back" panels by aspect.
+			// The NGUI map: its camera lays out "shop", "backmenu" and the "back" panels by aspect; they hang on it, placed far
+			// from the map world (out of the worlds' raycasts), as the mission HUD is.
 			GameObject ui = Obj("UI Camera map");
 			Add<Camera>(ui);
 			Add<UIMap>(ui);
 			GameObject loading = Obj("Loading");
 			MapEffects(loading);
 			MapCode code = Add<MapCode>(Obj("MapCode"), m => { m.cam = ui; m.Loading = loading; });
-			code.shop = Button("shop", code.gameObject, "OnShop");
-			Button("backmenu", code.gameObject, "OnBack");
+			code.shop = Button("shop", code.gameObject, "OnShop", ui);
+			Button("backmenu", code.gameObject, "OnBack", ui);
 			code.state = new[] { Panel<State1>(1, ui, loading), Panel<State2>(2, ui, loading), Panel<State3>(3, ui, loading),
 				Panel<State4>(4, ui, loading), Panel<State5>(5, ui, loading), Panel<State6>(6, ui, loading) };
+			Far(ui);
 		}
 
 		// A world's panel: mission buttons m1 … m5 (CanState), their locks (LockState), ten flags (SelState).
 		static GameObject Panel<T>(int world, GameObject cam, GameObject loading) where T : MonoBehaviour, new()
 		{
-			GameObject p = Obj("State" + world);
+			GameObject p = Obj("State" + world, cam);
 			GameObject[] can = new GameObject[5], locks = new GameObject[5], sel = new GameObject[10];
 			for (int i = 0; i < 5; i++)
 			{

@@ -113,7 +113,8 @@ namespace Player
 		}
 
 		// The river: the "SpeedState" object (it takes the controller's Speed and scrolls) with the water it passes Speed to
-		// (tag "state2") beside it, the tiles that scroll down (tag "state") and are respawned at the top when DestroyState catches them.
+		// (tag "state2") beside it, the tiles that scroll down (tag "state") and are respawned at the top when DestroyState catches them,
+		// and its banks: walls at x -10 and 10 that stop the ship's CharacterController.
 		public static void River()
 		{
 			GameObject speed = Obj("SpeedState", new Vector3(0, 0, -20), null, "SpeedState");
@@ -121,10 +122,15 @@ namespace Player
 			Add<SpeedState>(speed);
 			Add<MovementState>(speed);
 			RiverEffects(speed);
-			GameObject water = Obj("water", new Vector3(0, 0, -20), speed, "state2");
-			Add<SphereCollider>(water, c => { c.radius = 1; c.isTrigger = true; });
-			Add<MeshRenderer>(water);
-			Add<Waveslide>(water); Add<Waveslide1>(water); Add<Waveslide2>(water);
+			// the water's three layers, each scrolling its own texture
+			GameObject[] water = new GameObject[3];
+			for (int i = 0; i < 3; i++)
+			{
+				water[i] = Obj(i == 0 ? "water" : "water" + i, new Vector3(0, 0, -20), speed, "state2");
+				Add<SphereCollider>(water[i], c => { c.radius = 1; c.isTrigger = true; });
+				Add<MeshRenderer>(water[i]);
+			}
+			Add<Waveslide>(water[0]); Add<Waveslide1>(water[1]); Add<Waveslide2>(water[2]);
 			GameObject[] tiles = new GameObject[3];
 			for (int i = 0; i < 3; i++) { tiles[i] = Prefab("river" + (i + 1), "state", 5f); Add<MovementState>(tiles[i]); Add<MeshRenderer>(tiles[i]); }
 			GameObject first = Obj("river", new Vector3(0, -10, 0), null, "state");
@@ -133,9 +139,12 @@ namespace Player
 			GameObject spwan = Obj("SpwanState", new Vector3(0, -10, 60));
 			Transform deploy = Obj("deploy", new Vector3(0, -10, 60), spwan).transform;
 			Add<SpwanState>(spwan, s => { s.deploy = deploy; s.subMS = tiles; });
-			GameObject destroy = Obj("DestroyState", new Vector3(0, -10, -60));
+			// far enough down that the goal's fade (3.3 s) ends before DestroyState catches it
+			GameObject destroy = Obj("DestroyState", new Vector3(0, -10, -100));
 			Add<SphereCollider>(destroy, c => { c.radius = 5; c.isTrigger = true; });
 			Add<DestroyState>(destroy, s => s.target = spwan.transform);
+			Add<SphereCollider>(Obj("bank", new Vector3(-110, 0, 0)), c => c.radius = 100);
+			Add<SphereCollider>(Obj("bank", new Vector3(110, 0, 0)), c => c.radius = 100);
 		}
 
 		// The mission's controller: GamePlayController with its wave script beside it (ool points back at it).
@@ -148,11 +157,12 @@ namespace Player
 			GameObject[] items = new GameObject[subs.Length];
 			for (int i = 0; i < subs.Length; i++) items[i] = ItemPrefab(subs[i]);
 			string[] guns = { "item3way", "itemBomb", "itemSmash", "itemLaser" };
-			GameObject[] drops = new GameObject[9];
+			GameObject[] drops = new GameObject[10];
 			for (int i = 0; i < guns.Length; i++) drops[i] = Resource("Weas/" + guns[i], ItemPrefab(guns[i]));
 			items.CopyTo(drops, 4);
 			drops[8] = ItemPrefab("itemHelpMan");
-			GameObject goal = Prefab("Goal", null, 2f);
+			// the goal's trigger spans the river from bank to bank; AIMap3a's itemGunandGoals holds it too (its drop 9)
+			GameObject goal = drops[9] = Prefab("Goal", null, 10f);
 			Add<Goalwin>(goal, g => g.fadeOutTexture = Texture("fade"));
 			Add<MovementState>(goal);
 			GameObject lose = Prefab("Lose", "lose");

@@ -1,4 +1,4 @@
-// The results: "won" (wonText) and "lose" (loseText, and lose: next, restart, map, store).
+// The results: "won" (wonText) and "lose" (loseText), each with lose: next, restart, map, store.
 using UnityEngine;
 
 namespace Player
@@ -10,6 +10,13 @@ namespace Player
 			MainCamera(Vector3.zero);
 			GameObject panel = Obj("Panel");
 			money = Label("money", panel); score = Label("score", panel); kill = Label("kill", panel);
+			// lose.cs serves both screens: Next, Restart, Map, Shop
+			GameObject lose = Obj("lose", panel);
+			GameObject next = Button("Next", lose, "next", panel);
+			Add<lose>(lose, l => l._next = next);
+			Button("Restart", lose, "OnRestart", panel);
+			Button("Map", lose, "map", panel);
+			Button("Shop", lose, "shopOpen", panel);
 			return panel;
 		}
 
@@ -27,12 +34,6 @@ namespace Player
 			UILabel money, score, kill;
 			GameObject panel = ResultPanel(out money, out score, out kill);
 			Add<loseText>(Obj("loseText", panel), l => { l.money = money; l.score = score; l.kill = kill; });
-			GameObject lose = Obj("lose", panel);
-			GameObject next = Button("Next", lose, "next", panel);
-			Add<lose>(lose, l => l._next = next);
-			Button("Restart", lose, "OnRestart", panel);
-			Button("Map", lose, "map", panel);
-			Button("Shop", lose, "shopOpen", panel);
 		}
 	}
 }

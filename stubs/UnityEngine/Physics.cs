@@ -32,6 +32,12 @@ namespace UnityEngine
 			Vector3 p = transform.position + motion;
 			bool isGrounded = motion.y < 0 && transform.position.y >= 0 && p.y <= 0;
 			if (isGrounded) p.y = 0;
+			// A non-trigger collider beside it (a wall, not the ground under it) stops the move's horizontal part.
+			foreach (Collider c in Engine.Colliders())
+			{
+				Vector3 d = p - c.transform.position;
+				if (!c.isTrigger && c.gameObject != gameObject && d.magnitude < WorldRadius + c.WorldRadius && Math.Abs(d.y) < 0.7f * d.magnitude) { p.x = transform.position.x; p.z = transform.position.z; }
+			}
 			transform.position = p;
 			return isGrounded ? CollisionFlags.CollidedBelow : CollisionFlags.None;
 		}

@@ -10,10 +10,12 @@ namespace Game.Tests
 	{
 		static T Of<T>(string name) where T : Component { return Play.Find(name).GetComponent<T>(); }
 
-		// The scene, then the boss straight from its Monster[5] prefab at pointBoss, run until it has opened.
+		// The scene, the ship steered to the bank (out of the boss's touch), then the boss straight from its Monster[5] prefab
+		// at pointBoss, run until it has opened.
 		static GameObject Boss(string scene, int lvgames, int wins = 0)
 		{
 			Play.Start(scene);
+			Play.Run("hold 900 300 60");
 			PlayerPrefs.SetInt("lvgames", lvgames);
 			PlayerPrefs.SetInt("money" + scene, wins);
 			GamePlayControllerBoss1 c = Play.Find("GamePlay").GetComponent<GamePlayControllerBoss1>();
@@ -27,7 +29,7 @@ namespace Game.Tests
 		public void TheBossComesAt40SecondsOpensTakesDamageAndItsDeathBringsWon()
 		{
 			Play.Start("Boss3");
-			Play.Run("seconds 42");
+			Play.Run("hold 900 300 60", "seconds 41");
 			Assert.Null(GameObject.FindWithTag("Boss"));
 			Assert.True(Play.Find("warning").activeSelf);
 			Play.Run("seconds 2");
@@ -133,14 +135,12 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheBossHurtsTheShipItTouches()
+		public void TheBossHurtsTheShipThatSteersUnderIt()
 		{
-			GameObject boss = Boss("Boss6", 1);
-			StatusShip ship = Of<StatusShip>("player");
-			float hp = ship.hpship;
-			ship.transform.position = boss.transform.position + new Vector3(0, 0, -3);
-			Play.Run("frames 1");
-			Assert.Equal(hp - 7, ship.hpship);
+			Boss("Boss6", 1);
+			Assert.Equal(5, Play.Status.hpship);
+			Play.Run("hold 100 300 30");
+			Assert.Equal(0, Play.Status.hpship);    // its touch takes 7
 		}
 
 		[Fact]

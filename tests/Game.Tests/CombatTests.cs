@@ -26,7 +26,7 @@ namespace Game.Tests
 			Mission();
 			Play.Run("hold 900 300 50");
 			Animation joint = Play.Find("warship_joint").animation;
-			Assert.True(Play.Ship.transform.position.x > 10);
+			Assert.Equal(9.5f, Play.Ship.transform.position.x, 1);    // the bank stops it
 			Assert.True(joint.IsPlaying("R"));
 			Assert.Equal(0f, MovementShip.current_speed);
 			Play.Run("hold 100 300 25");

@@ -8,7 +8,7 @@ namespace Game.Tests
 	// The side-scroller controls kit in its "btwalk" scene: buttons are GUITextures, taps in GUI pixels (origin top left).
 	public class KitTests
 	{
-		const string Skill = "tap 834 578", Attack = "tap 834 698", Slot = "hold 954 578 3", WalkR = "hold 190 698 5";
+		const string Skill = "tap 834 578", Attack = "tap 834 698", Slot = "hold 954 578 3", BagFire = "tap 547 439", WalkR = "hold 190 698 5";
 
 		static int Lines(string text) { return Regex.Matches(Play.Printed, "^" + Regex.Escape(text) + "\r?$", RegexOptions.Multiline).Count; }
 		static GameObject Player { get { return Play.Find("player"); } }
@@ -17,7 +17,9 @@ namespace Game.Tests
 		public void SkillFiresForItsTimeBlockingTheAttackAndDamageLowersHp()
 		{
 			Play.Start("btwalk");
-			Play.Run(Skill, "seconds 1");
+			Play.Run(Skill);
+			Assert.Equal(1, Lines("null"));    // no skill before the bag's choice
+			Play.Run(Slot, BagFire, Skill, "seconds 1");
 			Assert.Equal(1, Lines("fire"));
 			GameObject ball = GameObject.FindWithTag("Fireball");
 			Assert.Equal(Player.transform, ball.transform.parent);
@@ -45,7 +47,7 @@ namespace Game.Tests
 		{
 			Play.Start("btwalk");
 			HpPlayer hp = Player.GetComponent<HpPlayer>();
-			Play.Run(Skill, "frames 2", "send player ApplyDamage 1", "frames 1");
+			Play.Run(Slot, BagFire, Skill, "frames 2", "send player ApplyDamage 1", "frames 1");
 			Assert.True(Btattack.canfire);
 			Assert.Equal(5, hp.health);
 
@@ -62,7 +64,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void WalkAndBagSendWhatTheProjectHasNoReceiverFor()
+		public void WalkSendsWhatTheProjectHasNoReceiverForAndTheBagChoosesTheSkill()
 		{
 			Play.Start("btwalk");
 			Play.Run(WalkR);
@@ -74,9 +76,9 @@ namespace Game.Tests
 
 			Play.Run(Slot);
 			Assert.True(Player.GetComponent<GUIslot>().showBag);
-			Play.Run("tap 547 439");
+			Play.Run(BagFire);
 			Assert.Equal(1, Lines("select_fire"));
-			Assert.Equal(1, Lines("SendMessage selSkill has no receiver!"));
+			Assert.Equal(3, Player.GetComponent<Btskill>().skill);
 			Assert.False(Player.GetComponent<GUIslot>().showBag);
 			Assert.DoesNotContain(Play.Printed.Split('\n'), l => l.Contains("Exception"));
 		}

@@ -74,6 +74,14 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ADoubleTapOffTheWorldsHitsNoNguiButton()
+		{
+			Play.Start("map");
+			Play.Run("frames 1", "tap 512 384", "tap 512 384", "frames 1");
+			Assert.DoesNotContain("Selected has no receiver", Play.Printed);
+		}
+
+		[Fact]
 		public void ALockedMissionOfThePanelCannotBeChosen()
 		{
 			Play.Start("logo");

@@ -31,14 +31,28 @@ namespace Game.Tests
 			Assert.True(GamePlayController.countMeter >= 190);
 			Assert.Empty(GameObject.FindGameObjectsWithTag("enemy"));
 			Assert.True(GamePlayController.IsWin);
-			GamePlayController.gotmoneyState = 120; GamePlayController.gotscoreState = 900; GamePlayController.killState = 14;
+			int money = GamePlayController.gotmoneyState, score = GamePlayController.gotscoreState, kills = GamePlayController.killState;
+			Assert.True(kills > 0 && money > 0 && score > 0);
 
+			Play.Run("hold 900 300 20");    // to the bank: the goal spans the river
+			Assert.InRange(Play.Ship.transform.position.x, 8.5f, 9.5f);
 			Assert.True(Until(() => Application.loadedLevelName == "won", 300));
 			Assert.Equal(29, PlayerPrefs.GetInt("nextLv"));
 			Engine.Step();
-			Assert.Equal("120", Play.Find("money").GetComponent<UILabel>().text);
-			Assert.Equal("900", Play.Find("score").GetComponent<UILabel>().text);
-			Assert.Equal("14", Play.Find("kill").GetComponent<UILabel>().text);
+			Assert.Equal(money.ToString(), Play.Find("money").GetComponent<UILabel>().text);
+			Assert.Equal(score.ToString(), Play.Find("score").GetComponent<UILabel>().text);
+			Assert.Equal(kills.ToString(), Play.Find("kill").GetComponent<UILabel>().text);
+			Assert.DoesNotContain("Exception", Play.Printed);
+		}
+
+		[Fact]
+		public void AIMap3aDropsItsTenthItemTheGoal()
+		{
+			Play.Start("AIMap3a");
+			Assert.True(Until(() => GamePlayController.countMeter >= 20, 5000));
+			UnityEngine.Random.InitState(8);    // the drop at meter 20 draws Random.Range(0, 10): 9
+			Play.Run("seconds 1");
+			Assert.NotNull(Play.Find("Goal(Clone)"));
 			Assert.DoesNotContain("Exception", Play.Printed);
 		}
 
@@ -100,6 +114,8 @@ namespace Game.Tests
 			Play.Start("logo");
 			Play.Run("set MoneyState 50", "set DBCoinss 1", "load won", "frames 1");
 			Assert.Equal("100", Play.Find("money").GetComponent<UILabel>().text);
+			Play.Run("send Map OnClick", "frames 1");    // won has lose's buttons too
+			Assert.Equal("map", Host.Loads.Last());
 
 			Play.Run("set CurrentLv 5", "set nextLv 3", "set scoreState 70", "load lose", "frames 1");
 			Assert.Equal("0", Play.Find("money").GetComponent<UILabel>().text);

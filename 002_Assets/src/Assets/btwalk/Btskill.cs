@@ -191,7 +191,7 @@ public class Btskill : MonoBehaviour {
 	
 	}
 	
-	public void FireSkill (int shoose){
+	public void selSkill (int shoose){
 	
 			if(shoose == 2){
 			
