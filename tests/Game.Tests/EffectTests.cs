@@ -38,6 +38,15 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheMissionsWaterLayersEachScrollTheirOwnTexture()
+		{
+			Play.Start("AIMap29");
+			Play.Run("frames 10");
+			Assert.NotEqual(0, SlideY("water"));
+			Assert.NotEqual(0, GameObject.Find("water2").renderer.material.GetTextureOffset("_MainTex").x);
+		}
+
+		[Fact]
 		public void WaveslideScrollsAtTheRateItsSpeedGivesAndTheSplashGoesAfterItsTime()
 		{
 			GameObject speed = River();
