@@ -78,8 +78,8 @@ namespace Player
 		{
 			GameObject ship = Obj("player", position, null, "player");
 			Add<CapsuleCollider>(ship, c => { c.radius = 1f; c.isTrigger = true; });
-			// it moves by its CharacterController; contacts come once, through the capsule
-			Add<CharacterController>(ship, c => c.enabled = false);
+			// it moves by its CharacterController
+			Add<CharacterController>(ship);
 			Animation joint = Add<Animation>(Obj("warship_joint", position, ship));
 			joint.AddClip("L", 0.5f, WrapMode.Once); joint.AddClip("R", 0.5f, WrapMode.Once);
 			joint.AddClip("idle", 1f, WrapMode.Loop); joint.AddClip("dead", 1f, WrapMode.Once); joint.AddClip("power", 1f, WrapMode.Once);

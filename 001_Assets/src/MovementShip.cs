@@ -114,6 +114,7 @@ public class MovementShip : MonoBehaviour
 		if(jumpCount == 1)
 		{
 			moveDirection.y = JumpForce;
+			grounded = false;
 		}
 	}
 	void jumpper(){

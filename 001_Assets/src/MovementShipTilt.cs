@@ -34,7 +34,7 @@ public class MovementShipTilt : MonoBehaviour
 		if(filter.x >= 1){
 			aniComJoint.animation.Play("R");
 		}
-		if(filter.x > 1 && filter.x*1000 < -1){
+		if(filter.x < 1 && filter.x > -1){
 			aniComJoint.animation.CrossFade("idle", 0.2f);
 		}
 	}

@@ -29,6 +29,7 @@ namespace UnityEngine
 		// No ground collider here: the plane y = 0 stops a fall from above it (the river's surface).
 		public CollisionFlags Move(Vector3 motion)
 		{
+			if (!enabled) return CollisionFlags.None;    // a disabled controller does not move
 			Vector3 p = transform.position + motion;
 			bool isGrounded = motion.y < 0 && transform.position.y >= 0 && p.y <= 0;
 			if (isGrounded) p.y = 0;

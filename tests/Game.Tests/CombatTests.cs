@@ -46,6 +46,20 @@ namespace Game.Tests
 			Assert.Equal(0f, Play.Ship.transform.position.x);
 			Play.Run("seconds 1");
 			Assert.True(Play.Ship.transform.position.x > 0);
+			Animation joint = Play.Find("warship_joint").animation;
+			Assert.True(joint.IsPlaying("R"));
+			Play.Run("tilt 0 0 0", "seconds 2");    // steering stops: the idle clip comes back
+			Assert.True(joint.IsPlaying("idle"));
+		}
+
+		[Fact]
+		public void TheShipJumpsOffTheRiver()
+		{
+			Mission();
+			Play.Run("send player jump", "frames 10");
+			Assert.True(Play.Ship.transform.position.y > 0.5f);
+			Play.Run("seconds 2");
+			Assert.Equal(0f, Play.Ship.transform.position.y);
 		}
 
 		[Fact]

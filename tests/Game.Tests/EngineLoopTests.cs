@@ -54,14 +54,16 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void PingPongOfANegativeLengthStandsStill()
+		public void TheWaterLayersBobUpAndDown()
 		{
 			Play.Start("AIMap29");
-			Transform wave = Play.Find("waveUp").transform;
+			Transform water = Play.Find("water1").transform, wave = Play.Find("waveUp").transform;
 			Play.Run("seconds 0.5");
-			Assert.Equal(-1.5f, wave.position.y);
+			float low = water.position.y;
 			Play.Run("seconds 0.7");
-			Assert.Equal(-1.5f, wave.position.y);
+			Assert.InRange(low, 0f, 0.75f);
+			Assert.True(water.position.y > low);
+			Assert.Equal(water.position.y, wave.position.y);
 		}
 
 		[Fact]

@@ -84,6 +84,11 @@ namespace Game.Tests
 			Assert.NotNull(Play.Find("Bg 4:3"));
 			Assert.Null(Play.Find("Bg 16:9"));
 			Assert.Equal(128, Play.Find("Mainmenu").transform.localScale.x);
+			GameObject main = Play.Find("Mainmenu");
+			main.SetActive(false);    // the main menu hidden while another page shows: the layout goes on
+			Play.Run("frames 2");
+			Assert.DoesNotContain("NullReferenceException", Play.Printed);
+			main.SetActive(true);
 
 			Play.Run("send CtrRight OnClick", "send CtrBack OnClick");
 			Assert.Equal(1, PlayerPrefs.GetInt("saveCtr"));

@@ -333,32 +333,32 @@ public class shoot : MonoBehaviour {
 		if(typeWeapons == 1){
 			if (AtHitTest) {
 				if((Time.time > lastShot + machineFreq)){
-					Weapon();
 					gun();
+					Weapon();
 				}
 			}
 		}
 		if(typeWeapons == 2){
 			if (AtHitTest) {
 				if((Time.time > lastShot + machineFreq)){
-					Weapon();
 					gun();
+					Weapon();
 				}
 			}
 		}
 		if(typeWeapons == 3){
 			if (AtHitTest) {
 				if((Time.time > lastShot + 1.0f)){
-					Weapon();
 					gun();
+					Weapon();
 				}
 			}
 		}
 		if(typeWeapons == 4){
 			if (AtHitTest) {
 				if((Time.time > lastShot + 1.0f)){
-					Weapon();
 					gun();
+					Weapon();
 				}
 			}
 		}

@@ -31,7 +31,7 @@ public bool Hittouchship;
 			}
 			
 			if(touch.phase == TouchPhase.Moved && Hittouchship){
-				Vector3 delta = Input.GetTouch(0).deltaPosition;
+				Vector3 delta = touch.deltaPosition;
 				
 				transform.Rotate(0,-delta.x * speed,0);
 			}

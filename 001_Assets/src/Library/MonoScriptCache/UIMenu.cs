@@ -26,7 +26,7 @@ public class UIMenu : MonoBehaviour {
 
 
 
-		if(Mainmenu.active == false)
+		if(Mainmenu == null || Mainmenu.active == false)
 		{
 
 		Controler = GameObject.Find("control");
@@ -96,7 +96,7 @@ public class UIMenu : MonoBehaviour {
 				
 			Logo.transform.position = new Vector3(-0.33f, -0.63f,0);
 
-			Mainmenu.transform.localScale  = new Vector3(128,128,axis.z);
+			if(Mainmenu != null) Mainmenu.transform.localScale  = new Vector3(128,128,axis.z);
 
 
 			if(Controler != null)
@@ -121,7 +121,7 @@ public class UIMenu : MonoBehaviour {
 		{
 
 			Logo.transform.position = new Vector3(-0.49f, -0.63f,0);
-			Mainmenu.transform.localScale  = new Vector3(160,160,axis.z);
+			if(Mainmenu != null) Mainmenu.transform.localScale  = new Vector3(160,160,axis.z);
 
 			if(Controler != null)
 			{
@@ -144,7 +144,7 @@ public class UIMenu : MonoBehaviour {
 		{
 		
 			Logo.transform.position = new Vector3(-0.68f, -0.63f,0);
-			Mainmenu.transform.localScale  = new Vector3(160,160,axis.z);
+			if(Mainmenu != null) Mainmenu.transform.localScale  = new Vector3(160,160,axis.z);
 			
 			if(Controler != null)
 			{

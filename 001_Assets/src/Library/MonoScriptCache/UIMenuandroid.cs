@@ -28,7 +28,7 @@ public class UIMenuandroid : MonoBehaviour {
 
 
 
-		if(Mainmenu.active == false)
+		if(Mainmenu == null || Mainmenu.active == false)
 		{
 
 		Controler = GameObject.Find("control");
@@ -140,7 +140,7 @@ public class UIMenuandroid : MonoBehaviour {
 		
 			Logo.transform.position = new Vector3(-0.33f, -0.63f,0);
 
-			Mainmenu.transform.localScale  = new Vector3(128,128,transform.localScale.z);
+			if(Mainmenu != null) Mainmenu.transform.localScale  = new Vector3(128,128,transform.localScale.z);
 		
 
 			if(Controler != null)
@@ -166,7 +166,7 @@ public class UIMenuandroid : MonoBehaviour {
 
 
 			Logo.transform.position = new Vector3(-0.49f, -0.63f,0);
-			Mainmenu.transform.localScale  = new Vector3(160,160,Mainmenu.transform.localScale.z);
+			if(Mainmenu != null) Mainmenu.transform.localScale  = new Vector3(160,160,Mainmenu.transform.localScale.z);
 		
 
 			if(Controler != null)
@@ -191,7 +191,7 @@ public class UIMenuandroid : MonoBehaviour {
 		
 
 			Logo.transform.position = new Vector3(-0.68f, -0.63f,0);
-			Mainmenu.transform.localScale  = new Vector3(160,160,Mainmenu.transform.localScale.z);
+			if(Mainmenu != null) Mainmenu.transform.localScale  = new Vector3(160,160,Mainmenu.transform.localScale.z);
 		
 			
 			if(Controler != null)

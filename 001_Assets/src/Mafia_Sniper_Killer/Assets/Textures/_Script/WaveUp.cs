@@ -12,7 +12,7 @@ public class WaveUp : MonoBehaviour {
 		
 		// Update is called once per frame
 		void Update () {
-		float z = Mathf.PingPong(Time.time * 0.5f , -0.5f);
+		float z = Mathf.PingPong(Time.time * 0.5f , 0.5f);
 		Vector3 pos = transform.position;
         pos.y = 1.5f * z;
         transform.position = pos;
