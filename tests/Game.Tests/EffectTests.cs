@@ -107,8 +107,8 @@ namespace Game.Tests
 			Bare();
 			Scenes.StoreEffects();
 			Frames(1);
-			Assert.Equal(22400, GameObject.Find("price").GetComponent<price>().priceHp[15]);
-			Assert.Equal(new[] { 600, 1000, 1600 }, GameObject.Find("lvmoney").GetComponent<lvmoney>().money);
+			Assert.Equal(22500, GameObject.Find("price").GetComponent<price>().priceHp[15]);
+			Assert.Equal(new[] { 300, 500, 800 }, GameObject.Find("lvmoney").GetComponent<lvmoney>().money);
 		}
 	}
 }

@@ -168,6 +168,50 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void Store1sNoMoneyBackTurnsTheMainButtonsBackOn()
+		{
+			Play.Start("store 1");
+			Play.Run("set moneyStore 50", "load store 1", "frames 1", "send UpHp OnClick", "frames 1");
+			Assert.False(Play.Find("ButtonMainOff0").collider.enabled);
+			Play.Run("tap 380 480", "frames 1");
+			Assert.True(Play.Find("ButtonMainOff0").collider.enabled);
+		}
+
+		[Fact]
+		public void Store1sResetLeavesNoBoughtWeaponBehind()
+		{
+			Play.Start("store");
+			Play.Run("set moneyStore 50000", "load store", "send ButtonMainOff1 OnClick");
+			Play.Paying("send fivetyGems OnClick");
+			Play.Run("send cancleBuy OnClick", "frames 1", "load store 1", "send BuyLaser OnClick", "frames 1", "send MachineBT3 OnClick", "frames 1");
+			Assert.Equal(1, Int("Laserlv2"));
+			Play.Run("send upgrade Reset", "frames 1");
+			foreach (string key in new[] { "Laserlv2", "LvLaser", "m2", "gemStore", "moneyStore" }) Assert.Equal(0, Int(key));
+			Assert.Equal(1, Int("Laserupgradelv1"));
+		}
+
+		[Fact]
+		public void LvmoneyBumpsEachEntryOnce()
+		{
+			Play.Start("store");
+			lvmoney one = new GameObject("one").AddComponent<lvmoney>(), five = new GameObject("five").AddComponent<lvmoney>();
+			one.money = new int[1];
+			five.money = new int[5];
+			Play.Run("frames 1");
+			Assert.Equal(new[] { 300 }, one.money);
+			Assert.Equal(new[] { 300, 500, 800, 0, 0 }, five.money);
+		}
+
+		[Fact]
+		public void TestMoneysHpFullHasItsOwnButton()
+		{
+			Play.Start("AIMap1");
+			Play.Run("frames 1", "send player ApplyDamage 3", "frames 1", "screen", "tap 225 175", "frames 1");
+			Assert.Contains("button \"HpFull\" (x:200, y:150, width:50, height:50)", Play.Printed);
+			Assert.Equal(Play.Status.Maxhpship, Play.Status.hpship);
+		}
+
+		[Fact]
 		public void BackGoesToTheMapAndBackMenuToTheTitle()
 		{
 			Play.Start("store");

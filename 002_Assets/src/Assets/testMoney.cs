@@ -20,7 +20,7 @@ public class testMoney : MonoBehaviour {
 			Time.timeScale=5;
 		if(GUI.Button(new Rect(200,100,50,50),"stop"))
 			Time.timeScale=1;
-		if(GUI.Button(new Rect(200,100,50,50),"HpFull")){
+		if(GUI.Button(new Rect(200,150,50,50),"HpFull")){
 			GameObject ctr = GameObject.FindWithTag ("player");
 			ctr.SendMessage ("Maxhealth", 1000);
 		}

@@ -1007,7 +1007,7 @@ public class UpShop : MonoBehaviour {
 	{
 		if(dontClick == false && CanBuyMachine == 1)
 		{
-			if(money <= 4000)
+			if(money < 4000)
 			{
 			warnning = true;
 			}
@@ -1170,7 +1170,7 @@ public class UpShop : MonoBehaviour {
 		if(dontClick == false && CanBuyBomber == 1)
 		{
 			
-			if(money <= 16000)
+			if(money < 16000)
 			{
 				warnning = true;
 			}
@@ -1252,7 +1252,7 @@ public class UpShop : MonoBehaviour {
 		if(dontClick == false && CanBuySmash == 1)
 		{
 			
-			if(money <= 30000)
+			if(money < 30000)
 			{
 				warnning = true;
 			}
@@ -1527,7 +1527,7 @@ public class UpShop : MonoBehaviour {
 	{
 		if(dontClick == false && smallbomb < 3)
 		{
-			if(money <= 400)
+			if(money < 400)
 			{
 				warnning = true;
 			}
@@ -1773,6 +1773,8 @@ public class UpShop : MonoBehaviour {
 	void Reset()
 	{
 		this.Machine.lv1 = 1;
+		this.Machine.lv2 = 0;
+		this.Machine.lv3 = 0;
 		this.Machine.upgradelv1 = 1 ;
 		this.Machine.upgradelv2 = 1 ;
 		this.Machine.upgradelv3 = 1 ;
@@ -1783,6 +1785,9 @@ public class UpShop : MonoBehaviour {
 		
 		//laser----------------------------
 		this.Laser.lv1 = 1;
+		this.Laser.lv2 = 0;
+		this.Laser.lv3 = 0;
+		this.Laser.upgradelv1 = 1 ;
 		this.Laser.upgradelv2 = 1 ;
 		this.Laser.upgradelv3 = 1 ;
 		
@@ -1793,6 +1798,9 @@ public class UpShop : MonoBehaviour {
 		
 		//bomb----------------------------
 		this.bomb.lv1 = 1;
+		this.bomb.lv2 = 0;
+		this.bomb.lv3 = 0;
+		this.bomb.upgradelv1 = 1 ;
 		this.bomb.upgradelv2 = 1 ;
 		this.bomb.upgradelv3 = 1 ;
 		
@@ -1803,6 +1811,9 @@ public class UpShop : MonoBehaviour {
 		
 		//smash----------------------------
 		this.smash.lv1 = 1;
+		this.smash.lv2 = 0;
+		this.smash.lv3 = 0;
+		this.smash.upgradelv1 = 1 ;
 		this.smash.upgradelv2 = 1 ;
 		this.smash.upgradelv3 = 1 ;
 		
@@ -1821,9 +1832,9 @@ public class UpShop : MonoBehaviour {
 		priceDamageUp = 0 ;
 		priceSpeedUp = 0;
 		
-		pricehp = 100;
-		priceAr = 200 ;
-		priceDa = 400 ;
+		pricehp = 200;
+		priceAr = 300 ;
+		priceDa = 500 ;
 		priceSp = 2500 ;
 		
 		Nuke = 0;
@@ -1837,6 +1848,15 @@ public class UpShop : MonoBehaviour {
 		this.CanBuyLaser = 0 ;
 		this.CanBuyBomber = 0 ;
 		this.CanBuySmash = 0 ;
+		this.weaponMachine = 0;
+		this.weaponLaser = 0;
+		this.weaponBomb = 0;
+		this.weaponSmash = 0;
+		this.m_lv = 0;
+		this.l_lv = 0;
+		this.b_lv = 0;
+		this.s_lv = 0;
+		Gem = 0;
 		PlayerPrefs.DeleteAll();
 		
 	}
@@ -2475,7 +2495,7 @@ public class UpShop : MonoBehaviour {
 	}
 	void itempdamagePut(float damage)
 	{
-		if(damage >= 4 && damage < 8)
+		if(damage >= 4 && damage < 10)
 		{
 			rudder[9].active = true;
 		}

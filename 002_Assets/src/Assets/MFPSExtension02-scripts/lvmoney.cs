@@ -9,11 +9,11 @@ public class lvmoney : MonoBehaviour {
 	
 	
 	void Start () {
-	for(int i = 1;i < money.Length; i++)
+	for(int i = 0;i < money.Length; i++)
 	{
-		money[0] = money[0] + 300 ;
-		money[1] = money[1] + 500 ;
-		money[2] = money[2] + 800 ;
+		if(i == 0) money[0] = money[0] + 300 ;
+		if(i == 1) money[1] = money[1] + 500 ;
+		if(i == 2) money[2] = money[2] + 800 ;
 	
 	
 	  

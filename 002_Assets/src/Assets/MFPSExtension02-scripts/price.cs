@@ -20,7 +20,7 @@ public class price : MonoBehaviour {
 		priceHp[12] = 14400;
 		priceHp[13] = 16900;
 		priceHp[14] = 19600;
-		priceHp[15] = 22400;
+		priceHp[15] = 22500;
 	}
 	
 	// Update is called once per frame

@@ -712,6 +712,7 @@ public class upgrade : MonoBehaviour {
 					if (GUI.Button(new Rect((Screen.width/2)-(400f/3),(Screen.height/2)+(150f/3),(976f/9),(352f/9)),"",backOkay)){
 						
 								warnning = false;
+								cancleBuy ();
 								
 					}
 					
@@ -733,6 +734,7 @@ public class upgrade : MonoBehaviour {
 					if (GUI.Button(new Rect((Screen.width/2)-(488f/9),(Screen.height/2)+(150f/3),(512f/3),(128f/3)),"",backOkaylaos)){
 						
 						warnning = false;
+						cancleBuy ();
 						
 					}
 				}
@@ -745,6 +747,7 @@ public class upgrade : MonoBehaviour {
 					if (GUI.Button(new Rect((Screen.width/2)-(800f/4),(Screen.height/2)+(280f/4),(2440f/17),(880f/17)),"",backOkay)){
 						
 						warnning = false;
+						cancleBuy ();
 						
 					}
 					
@@ -767,6 +770,7 @@ public class upgrade : MonoBehaviour {
 					if (GUI.Button(new Rect((Screen.width/2)-(244f/3),(Screen.height/2)+(200f/4),(488f/3),(176f/3)),"",backOkaylaos)){
 						
 						warnning = false;
+						cancleBuy ();
 						
 					}
 				}
@@ -781,7 +785,7 @@ public class upgrade : MonoBehaviour {
 		if (!dontClick) {
 			
 			if (CanBuyMachine == 1) {
-				if (money <= 4000) {
+				if (money < 4000) {
 					warnning=true;
 				} else {
 					Buy_Machine(2);
@@ -942,7 +946,7 @@ public class upgrade : MonoBehaviour {
 		if (!dontClick) {
 			
 			if (CanBuyBomber == 1) {
-				if (money <= 16000) {
+				if (money < 16000) {
 					warnning=true;
 				} else {
 					
@@ -1019,7 +1023,7 @@ public class upgrade : MonoBehaviour {
 		if (!dontClick) {
 			
 			if (CanBuySmash == 1) {
-				if (money <= 30000) {
+				if (money < 30000) {
 					warnning=true;
 				} else {
 					PlayerPrefs.SetInt("Weaponnumber",4);
@@ -1288,7 +1292,7 @@ public class upgrade : MonoBehaviour {
 		if (!dontClick) {
 			
 			if (smallbomb < 3) {
-				if (money <= 3000) {
+				if (money < 3000) {
 					warnning = true;
 				} else {
 					
@@ -1508,6 +1512,8 @@ public class upgrade : MonoBehaviour {
 	public  void Reset () {
 		
 		Machine.lv1 = 1;
+		Machine.lv2 = 0;
+		Machine.lv3 = 0;
 		Machine.upgradelv1 = 1;
 		Machine.upgradelv2 = 1;
 		Machine.upgradelv3 = 1;
@@ -1516,6 +1522,9 @@ public class upgrade : MonoBehaviour {
 		Machine.Uplv3 = 0;
 		
 		Laser.lv1 = 1;
+		Laser.lv2 = 0;
+		Laser.lv3 = 0;
+		Laser.upgradelv1 = 1;
 		Laser.upgradelv2 = 1;
 		Laser.upgradelv3 = 1;
 		Laser.Uplv1 = 0;
@@ -1523,6 +1532,9 @@ public class upgrade : MonoBehaviour {
 		Laser.Uplv3 = 0;
 		
 		bomb.lv1 = 1;
+		bomb.lv2 = 0;
+		bomb.lv3 = 0;
+		bomb.upgradelv1 = 1;
 		bomb.upgradelv2 = 1;
 		bomb.upgradelv3 = 1;
 		bomb.Uplv1 = 0;
@@ -1530,6 +1542,9 @@ public class upgrade : MonoBehaviour {
 		bomb.Uplv3 = 0;
 		
 		smash.lv1 = 1;
+		smash.lv2 = 0;
+		smash.lv3 = 0;
+		smash.upgradelv1 = 1;
 		smash.upgradelv2 = 1;
 		smash.upgradelv3 = 1;
 		smash.Uplv1 = 0;
@@ -1560,6 +1575,15 @@ public class upgrade : MonoBehaviour {
 		CanBuyLaser = 0;
 		CanBuyBomber = 0;
 		CanBuySmash = 0;
+		weaponMachine = 0;
+		weaponLaser = 0;
+		weaponBomb = 0;
+		weaponSmash = 0;
+		m_lv = 0;
+		l_lv = 0;
+		b_lv = 0;
+		s_lv = 0;
+		Gem = 0;
 		
 		PlayerPrefs.DeleteAll();
 		
@@ -2025,7 +2049,7 @@ public class upgrade : MonoBehaviour {
 		
 	}
 	public void itempdamagePut (int damage) {
-		if (damage >= 4 && damage < 8) {
+		if (damage >= 4 && damage < 10) {
 			rudder[9].active = true;
 			
 		} else {
