@@ -124,9 +124,9 @@ public class Boss3 : MonoBehaviour {
 				}
 			}
 			
-			player = GameObject.FindWithTag("player").transform;
-			if(player == null)
-				player = null;
+			GameObject players = GameObject.FindWithTag("player");
+			if(players != null)
+				player = players.transform;
 			
 			if(LooKat == true) {
 				transform.LookAt(player);
@@ -187,7 +187,7 @@ public class Boss3 : MonoBehaviour {
 	}
 	
 	private void ApplyDamage(float damage) {
-		if(HpBoss1 <= 0) {
+		if(HpBoss1 <= 0 && !GamePlayControllerBoss1.IsWin) {
 			HpBoss1 = 0;
 			GamePlayControllerBoss1.GameOver = true;
 			GamePlayControllerBoss1.IsWin = true;
@@ -227,6 +227,7 @@ public class Boss3 : MonoBehaviour {
 					animationSet = "idle";
 				}
 			}
+			if(HpBoss1 <= 0 && !GamePlayControllerBoss1.IsWin) ApplyDamage(0);
 		}
 		
 	}

@@ -81,7 +81,7 @@ public class Boss4 : MonoBehaviour {
 		}
 		 
 		if(HpBoss1 <= HpBossMax) {
-			heal = true;
+			heal = _canheal == 1;
 			if(heal && _canheal == 1) {
 				collider.enabled = false;
 				HpBoss1 += 0.5f*(HpBoss1/2f);
@@ -122,9 +122,9 @@ public class Boss4 : MonoBehaviour {
 				}
 			}
 			
-			player = GameObject.FindWithTag("player").transform;
-			if(player == null)
-				player = null;
+			GameObject players = GameObject.FindWithTag("player");
+			if(players != null)
+				player = players.transform;
 			
 			if(LooKat == true) {
 				transform.LookAt(player);
@@ -180,7 +180,7 @@ public class Boss4 : MonoBehaviour {
 	}
 	
 	private void ApplyDamage(float damage) {
-		if(HpBoss1 <= 0) {
+		if(HpBoss1 <= 0 && !GamePlayControllerBoss1.IsWin) {
 			HpBoss1 = 0;
 			GamePlayControllerBoss1.GameOver = true;
 			GamePlayControllerBoss1.IsWin = true;
@@ -220,6 +220,7 @@ public class Boss4 : MonoBehaviour {
 					animationSet = "idle";
 				}
 			}
+			if(HpBoss1 <= 0 && !GamePlayControllerBoss1.IsWin) ApplyDamage(0);
 		}
 		
 	}

@@ -105,10 +105,10 @@ namespace Game.Tests
 			Assert.True(boss.ArmorOn);
 		}
 
-		// What 1000 damage takes from each boss, with its armour and stunned without it.
+		// What 1000 damage takes from each boss, with its armour and stunned without it (Boss4 takes two thirds only while it heals up).
 		[Theory]
 		[InlineData("Boss3", 1000, 1500)]
-		[InlineData("Boss4", 666.667f, 0)]
+		[InlineData("Boss4", 1000, 0)]
 		[InlineData("Boss5", 500, 1000)]
 		[InlineData("Boss6", 1000, 2000)]
 		public void EachBossTakesItsShareOfTheDamage(string name, float armoured, float stunned)
@@ -123,6 +123,31 @@ namespace Game.Tests
 			before = hp();
 			Play.Run("send " + boss.name + " ApplyDamage 1000");
 			Assert.Equal(stunned, before - hp(), 2);
+		}
+
+		[Fact]
+		public void TheLethalHitKillsTheBossAndItsRewardsComeOnce()
+		{
+			Boss6 boss = Boss("Boss6", 0).GetComponent<Boss6>();
+			int kills = GamePlayControllerBoss1.killState, money = GamePlayControllerBoss1.gotmoneyState + boss.money;
+			Play.Run("send Boss6(Clone) ApplyDamage 30000");
+			Assert.True(GamePlayControllerBoss1.IsWin);
+			Assert.Equal(kills + 1, GamePlayControllerBoss1.killState);
+			Play.Run("send Boss6(Clone) ApplyDamage 1000", "frames 1");    // a second hit before the boss is gone
+			Assert.True(boss == null);
+			Assert.Equal(kills + 1, GamePlayControllerBoss1.killState);
+			Assert.Equal(money, GamePlayControllerBoss1.gotmoneyState);
+		}
+
+		[Theory]
+		[InlineData("Boss3")]
+		[InlineData("Boss4")]
+		public void TheBossGoesOnWhenTheShipIsGone(string name)
+		{
+			Boss(name, 1);
+			Object.Destroy(Play.Ship);
+			Play.Run("frames 30");
+			Assert.DoesNotContain("(in " + name + ".Update)", Play.Printed);
 		}
 
 		[Fact]

@@ -108,8 +108,8 @@ public class Boss5 : MonoBehaviour {
 				}
 			}
 		
-			player = GameObject.FindWithTag("player").transform;
-			if (player == null) player = null;
+			GameObject players = GameObject.FindWithTag("player");
+			if (players != null) player = players.transform;
 			transform.LookAt(player);
 			
 			switch (animationSet)
@@ -156,7 +156,7 @@ public class Boss5 : MonoBehaviour {
 		}
 	}
 	void ApplyDamage (float damage) {
-		if (HpBoss1 <= 0){
+		if (HpBoss1 <= 0 && !GamePlayControllerBoss1.IsWin){
 			HpBoss1 = 0;
 			GamePlayControllerBoss1.GameOver = true;
 			GamePlayControllerBoss1.IsWin = true;
@@ -192,6 +192,7 @@ public class Boss5 : MonoBehaviour {
 				attacktime = 0;
 				animationSet = "idle";
 			}
+			if (HpBoss1 <= 0 && !GamePlayControllerBoss1.IsWin) ApplyDamage(0);
 		}
 	}
 	void Reset () {

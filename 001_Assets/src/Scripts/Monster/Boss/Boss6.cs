@@ -108,8 +108,8 @@ public class Boss6 : MonoBehaviour {
 				}
 			}
 		
-			player = GameObject.FindWithTag("player").transform;
-			if (player == null) player = null;
+			GameObject players = GameObject.FindWithTag("player");
+			if (players != null) player = players.transform;
 			transform.LookAt(player);
 			
 			switch (animationSet)
@@ -162,7 +162,7 @@ public class Boss6 : MonoBehaviour {
 		}
 	}
 	void ApplyDamage (float damage) {
-		if (HpBoss1 <= 0){
+		if (HpBoss1 <= 0 && !GamePlayControllerBoss1.IsWin){
 			HpBoss1 = 0;
 			GamePlayControllerBoss1.GameOver = true;
 			GamePlayControllerBoss1.IsWin = true;
@@ -198,6 +198,7 @@ public class Boss6 : MonoBehaviour {
 				attacktime = 0;
 				animationSet = "idle";
 			}
+			if (HpBoss1 <= 0 && !GamePlayControllerBoss1.IsWin) ApplyDamage(0);
 		}
 	}
 	void Reset () {
