@@ -116,7 +116,7 @@ namespace Player
 					Scenes.Add<MovementWait>(m, w => { w.speed = 5; w.look = false; w.waterball = ball; w._waterball = Muzzles(m, 2); });
 					Scenes.Add<Animation>(m, a => { a.clip = "claws"; a.AddClip("claws", 3, WrapMode.Loop, new AnimationEvent { time = 1.5f, functionName = "attack", parameter = 2 }); });
 					break;
-				// the pirate ship's gun turret waits within 20 and fires at the ship (MovementWaitEnemy) as the ship goes by
+				// the pirate ship's gun turret waits within 20 and fires at the ship (MovementWaitEnemy), and moves off once its timer is up
 				case "pirateship1":
 					Straight(m, 3);
 					GameObject turret = Scenes.Obj("turret", at + new Vector3(0, 0, -5), m);

@@ -33,11 +33,11 @@ public class MovementWaitEnemy : MonoBehaviour {
 			break;
 		}
 		if(transform.position.z <= 20){
+			direction = 2;
 			if(Time.time - timecount > timer){
 				direction = 1;
 			}
 			attack();//call for shot
-			direction = 2;
 		}else{
 			//when far not shot
 			transform.LookAt(player.transform);

@@ -111,6 +111,31 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ThePirateShipsTurretWaitsWithinTwentyThenLeaves()
+		{
+			Mission();
+			GameObject ship = Play.Put(Kind("pirateship1"), new Vector3(0, 0, 22));
+			Transform turret = Play.Find("turret").transform;
+			Play.Run("frames 10");
+			Vector3 waiting = turret.position - ship.transform.position;
+			Play.Run("frames 40");
+			Assert.Equal(waiting, turret.position - ship.transform.position);
+			Play.Run("seconds 1");    // its timer (1 s) is up: it moves off its ship
+			Assert.True((turret.position - ship.transform.position - waiting).magnitude > 2);
+		}
+
+		[Fact]
+		public void TheWolfGoesOnWhenTheShipIsGone()
+		{
+			Mission();
+			GameObject wolf = Play.Put(Kind("icewolf"), new Vector3(4, 0, 20));
+			UnityEngine.Object.Destroy(Play.Ship);
+			Play.Run("frames 30");
+			Assert.True(wolf.transform.position.z < 20);
+			Assert.DoesNotContain("(in MovementNearBite.Update)", Play.Printed);
+		}
+
+		[Fact]
 		public void HelpManCountsItsScoreAndMoneyOnTheShip()
 		{
 			Mission("AIMap3a");

@@ -21,7 +21,7 @@ public class BulletShootGun : MonoBehaviour
 			col.SendMessage ("ApplyDamage", damage);
 			
 			Instantiate (EffSparkMachine, transform.position, transform.rotation);
-			
+			Destroy (gameObject);
 		}
 	}	
 	void Update ()

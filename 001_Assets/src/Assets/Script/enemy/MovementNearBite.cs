@@ -13,7 +13,7 @@ public class MovementNearBite : MonoBehaviour {
 	void Update () 
     {
     	player = GameObject.FindWithTag("player");	
-		target = player.transform;									 	    	    	    		    		    	
+		target = player ? player.transform : null;									 	    	    	    		    		    	
 		transform.Translate (	Vector3.forward 	* Time.deltaTime * speed);			
 		
 		if (target){
