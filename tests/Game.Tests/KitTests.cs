@@ -66,6 +66,37 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AButtonTakesATapOnceInItsFrameHoweverOftenThePhysicsStepRuns()
+		{
+			Play.Start("btwalk");
+			Play.Run("frames 1");
+			Input.touches = new[] { new Touch { position = new Vector2(834, 70), phase = TouchPhase.Began }, new Touch { position = new Vector2(834, 190), phase = TouchPhase.Began } };
+			Player.SendMessage("FixedUpdate");    // a second physics step in the taps' frame
+			Play.Run("frames 1");
+			Input.touches = new Touch[0];
+			Assert.Equal(1, Lines("attack"));
+			Assert.Equal(1, Lines("null"));
+		}
+
+		// The camera shakes a few degrees about where it stood and stands there again once the shake ends.
+		[Fact]
+		public void CameraShakesAboutItsRotationAndIsRestored()
+		{
+			Play.Start("btwalk");
+			Transform cam = Camera.main.transform;
+			Quaternion start = cam.rotation;
+			for (int i = 0; i < 30; i++)
+			{
+				Play.Run("frames 1");
+				Quaternion r = cam.rotation;
+				Assert.True(System.Math.Abs(r.x * start.x + r.y * start.y + r.z * start.z + r.w * start.w) > 0.995f);    // cos of half the turn: under 11.5 degrees
+			}
+			cam.GetComponent<camshake>().shakeInt = 0;
+			Play.Run("frames 1");
+			Assert.Equal(start.ToString(), cam.rotation.ToString());
+		}
+
+		[Fact]
 		public void WalkSendsWhatTheProjectHasNoReceiverForAndTheBagChoosesTheSkill()
 		{
 			Play.Start("btwalk");

@@ -111,6 +111,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void OptionsKeepTheMusicAndEffectVolumesSetOnOk()
+		{
+			Play.Start("option");
+			Play.Run("tap 574 428", "tap 649 340", "tap 924 668");    // Music 0.5, Effect 0.75, OK
+			Assert.Equal(0.5f, PlayerPrefs.GetFloat("musicvalume"));
+			Assert.Equal(0.75f, PlayerPrefs.GetFloat("effectvalume"));
+			Play.Run("load option", "frames 1", "screen");
+			Assert.Contains("slider \"0.5\" (x:424, y:368", Play.Printed.Substring(Play.Printed.LastIndexOf("scene: option")));
+			Assert.Contains("slider \"0.75\" (x:424, y:318", Play.Printed.Substring(Play.Printed.LastIndexOf("scene: option")));
+		}
+
+		[Fact]
 		public void TutorialPagesForwardAndBackThenClosesToTheMap()
 		{
 			Play.Start("tutor");

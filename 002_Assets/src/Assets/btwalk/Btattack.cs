@@ -10,7 +10,7 @@ public class Btattack : MonoBehaviour {
 	[System.NonSerialized]
 	public static bool canfire = true;
 	
-	public void FixedUpdate () {
+	public void Update () {
 		foreach (Touch iPhoneTouch in Input.touches) {
     		AtHitTest = AtButton.HitTest(iPhoneTouch.position);
     				

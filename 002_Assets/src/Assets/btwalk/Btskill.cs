@@ -51,7 +51,7 @@ public class Btskill : MonoBehaviour {
 	
 	
 	
-	public void FixedUpdate () {
+	public void LateUpdate () {
 		foreach (Touch iPhoneTouch in Input.touches) {
     		AtHitTest = SkButton.HitTest(iPhoneTouch.position);
     				

@@ -34,6 +34,8 @@ public class option : MonoBehaviour {
 		
 		   if(GUI.Button(scaledRect((customWidth-150),(customHeight-150),100,100),"OK")){
 		   PlayerPrefs.SetInt("saveCtr", toolbarInt);
+		   PlayerPrefs.SetFloat("musicvalume", musicvalume);
+		   PlayerPrefs.SetFloat("effectvalume", effectvalume);
 			Application.LoadLevel("title");
 		   }
 		   if(GUI.Button(scaledRect(customWidth-900,(customHeight-200),200,100),"Reset")){
@@ -62,5 +64,7 @@ public class option : MonoBehaviour {
    }
 	void Awake () {
 	toolbarInt = PlayerPrefs.GetInt("saveCtr", toolbarInt);
+	musicvalume = PlayerPrefs.GetFloat("musicvalume", musicvalume);
+	effectvalume = PlayerPrefs.GetFloat("effectvalume", effectvalume);
 	}
 }
