@@ -244,7 +244,7 @@ namespace Player
 			Scenes.Add<Animation>(items.grenade_t, a => { a.clip = "throw"; a.AddClip("throw", 0.5f, WrapMode.Once, new AnimationEvent { time = 0.5f, functionName = "DeployG", parameter = 1 }); });
 			items.EffHp = Eff("EffHp");
 			items.EffShield = Eff("EffShield");
-			Scenes.Add<movePc>(ship);
+			Scenes.Add<movePc>(ship, m => m.movementSpeed = 10);
 			Scenes.Add<wheel>(Scenes.Obj("wheel", at, ship));
 
 			// Steering: Setjoy shows the touch control (GamePlayController takes the old "joy" away); the goal saves the gun.

@@ -69,11 +69,11 @@ public partial class touchmap : MonoBehaviour {
 			int today = int.Parse (System.DateTime.Now.ToString ("HH"));
 			if (today > 18 && today <= 24)
 				lights.light.color = new Color (0, 0, 0);
-			if (today > 13 && today <= 18)
+			if (today >= 13 && today <= 18)
 				lights.light.color = new Color (1, 0.6f, 0.2f);
 			if (today > 6 && today <= 12)
 				lights.light.color = new Color (1, 1, 1);
-			if (today > 0 && today <= 6)
+			if (today >= 0 && today <= 6)
 				lights.light.color = new Color (0, 0, 0);
 			yield return new WaitForSeconds (0.2f);
 		}

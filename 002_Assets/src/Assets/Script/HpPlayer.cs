@@ -129,6 +129,7 @@ private GameObject bodygod;
 	}
 	
 	public void ApplyDamage(int damage) {
+		if(health <= 0) return;
 		if(!isGod){
 			health -= damage;
 			

@@ -18,9 +18,9 @@ public class dropClub : MonoBehaviour {
 	// Update is called once per frame
 	public void Update () {
 	
-		transform.Translate (0.15f,6* Time.deltaTime,0.05f*Btwalk.directionhit * -1 ,Space.World);
+		transform.Translate (9* Time.deltaTime,6* Time.deltaTime,3* Time.deltaTime*Btwalk.directionhit * -1 ,Space.World);
 		
-		float NewRotation = transform.eulerAngles.z + 20  ;
+		float NewRotation = transform.eulerAngles.z + 1200* Time.deltaTime  ;
 	 			var RotNow = transform.eulerAngles;
 				RotNow.z = NewRotation;
 				transform.eulerAngles = RotNow ;	 

@@ -109,9 +109,9 @@ private Vector3 moveDirection = Vector3.zero;
 				 	 directionhit = -1; 
 				 
 				 int NewRotation = 0  ;
-	 			var RotNow = transform.rotation;
+	 			var RotNow = transform.eulerAngles;
 				RotNow.y = NewRotation;
-				transform.rotation = RotNow ;	 
+				transform.eulerAngles = RotNow ;	 
 				
 				
 				
@@ -131,9 +131,9 @@ private Vector3 moveDirection = Vector3.zero;
 				 	directionhit = 1;
 				 	
 				 int NewRotation1 = 180  ;
-	 			var RotNow1 = transform.rotation;
+	 			var RotNow1 = transform.eulerAngles;
 				RotNow1.y = NewRotation1;
-				transform.rotation = RotNow1 ;	 
+				transform.eulerAngles = RotNow1 ;	 
 				
 				
 				 if (aniRun&&grounded) animation.CrossFade("run");
@@ -159,7 +159,7 @@ private Vector3 moveDirection = Vector3.zero;
 		
 		
 		
-		 public void FixedUpdate () {
+		 public void LateUpdate () {
 		        // iphone touches
 		 foreach (Touch iPhoneTouch in Input.touches) {
     		 RunLHitTest = walkLButton.HitTest(iPhoneTouch.position);
@@ -174,7 +174,7 @@ private Vector3 moveDirection = Vector3.zero;
 				 
 				
 				}
-				if (iPhoneTouch.phase == TouchPhase.Ended){
+				if (iPhoneTouch.phase == TouchPhase.Ended && (RunLHitTest || RunRHitTest || Input.touchCount == 1)){
 				
 				current_speed = 0;
 				

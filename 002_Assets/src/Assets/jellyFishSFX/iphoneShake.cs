@@ -13,11 +13,6 @@ private Vector3 lowPassValue = Vector3.zero;
 private Vector3 IphoneAcc = Vector3.zero;
 private Vector3 IphoneDeltaAcc = Vector3.zero;
 
-public iphoneShake()
-{
- LowPassFilterFactor = AccelerometerUpdateInterval / LowPassKernelWidthInSeconds;
-}
-
 Vector3 LowPassFilter(Vector3 newSample)
 {
  lowPassValue = Vector3.Lerp(lowPassValue, newSample, LowPassFilterFactor);
@@ -25,6 +20,7 @@ Vector3 LowPassFilter(Vector3 newSample)
 }
 
 void Awake() {
+ LowPassFilterFactor = AccelerometerUpdateInterval / LowPassKernelWidthInSeconds;
     	picshake.SetActiveRecursively(false);
 }
 

@@ -12,8 +12,10 @@ public class movePc : MonoBehaviour {
 	private bool superPowerMode = false;
 	private bool dead = false;
 	private float timee;
+	private float startSpeed;
 	void Awake () {
 	                  eulers = transform.eulerAngles;
+	                  startSpeed = movementSpeed;
 	}
 	
 	void Update () {
@@ -53,7 +55,7 @@ public class movePc : MonoBehaviour {
 		timee-=1*Time.deltaTime;
 		if(timee >= 0) {}
 		else
-		movementSpeed = 10;
+		movementSpeed = startSpeed;
 	}
 	void dontMove()
 	{

@@ -12,7 +12,7 @@ public class PiclookCam : MonoBehaviour {
 
 	public virtual void  Update (){
 		_cam = GameObject.FindWithTag("player");
-		transform.LookAt(_cam.transform);
+		if (_cam != null) transform.LookAt(_cam.transform);
 	}
 
 	public virtual void JellyDie (int di ){
