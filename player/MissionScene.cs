@@ -21,12 +21,11 @@ namespace Player
 		static partial void DressItem(GameObject item);
 		static partial void DressShip(GameObject ship);
 
-		// The spawn points of the wave scripts (spawn[0] … spawn[4] across the river, spawn[5] up the middle).
+		// The spawn points of the wave scripts (spawn[0] … spawn[4] across the river).
 		public static Transform[] SpawnPoints()
 		{
-			Transform[] s = new Transform[6];
+			Transform[] s = new Transform[5];
 			for (int i = 0; i < 5; i++) s[i] = Obj("spawn" + i, new Vector3(-8 + 4 * i, 0, 25)).transform;
-			s[5] = Obj("spawn5", new Vector3(0, 0, 30)).transform;
 			return s;
 		}
 

@@ -479,7 +479,7 @@ public class AIMap28 : MonoBehaviour {
 		if (patten == 75) {
 			Instantiate (Monster [29], spawn [0].position, transform.rotation);	
 			Instantiate (Monster [29], spawn [2].position, transform.rotation);
-			Instantiate (Monster [29], spawn [5].position, transform.rotation);
+			Instantiate (Monster [29], spawn [4].position, transform.rotation);
 		}	 
 		if (patten == 76) {
 			Instantiate (Monster [28], spawn [1].position, transform.rotation);	

@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Player;
 using UnityEngine;
 using Xunit;
@@ -53,6 +55,64 @@ namespace Game.Tests
 			UnityEngine.Random.InitState(8);    // the drop at meter 20 draws Random.Range(0, 10): 9
 			Play.Run("seconds 1");
 			Assert.NotNull(Play.Find("Goal(Clone)"));
+			Assert.DoesNotContain("Exception", Play.Printed);
+		}
+
+		// The meters at which the mission's wave steps run (each step flips GamePlayController.intMon), up to the meter given.
+		static List<float> Steps(string mission, float upTo)
+		{
+			Play.Start(mission);
+			Play.Run("tap 375 75");
+			List<float> steps = new List<float>();
+			bool flag = GamePlayController.intMon;
+			Until(() => { if (GamePlayController.intMon != flag) { flag = !flag; steps.Add(GamePlayController.countMeter); } return GamePlayController.countMeter > upTo; }, 20000);
+			return steps;
+		}
+
+		[Theory]
+		[InlineData("AIMap1")]
+		[InlineData("AIMap2")]
+		public void TheFirstMissionsRunEveryWaveUpToMeter14(string mission)
+		{
+			Assert.Equal(new float[] { 2, 4, 6, 8, 9, 10, 12, 14 }, Steps(mission, 14));
+			Assert.DoesNotContain("Exception", Play.Printed);
+		}
+
+		[Theory]
+		[InlineData("AIMap2a")]
+		[InlineData("AIMap3a")]
+		public void TheWavesAt80To100RunThenTheGoalComes(string mission)
+		{
+			Assert.Equal(new float[] { 2, 10, 20, 30, 45, 55, 65, 70, 80, 90, 100 }, Steps(mission, 100));
+			Assert.True(Until(() => GameObject.Find("Goal(Clone)") != null, 3000));
+			Assert.DoesNotContain("Exception", Play.Printed);
+		}
+
+		[Theory]
+		[InlineData("AIMap26")]
+		[InlineData("AIMap27")]
+		[InlineData("AIMap28")]
+		[InlineData("AIMap29")]
+		public void Pattern75SpawnsItsThreeMonstersAtTheFiveSpawnPoints(string mission)
+		{
+			Play.Start(mission);
+			Play.Run("frames 1");    // the wave script takes the controller's monsters in its Update
+			MonoBehaviour wave = (MonoBehaviour)Play.Find("GamePlay").GetComponent(typeof(GamePlayController).Assembly.GetType(mission));
+			wave.StartCoroutine((IEnumerator)wave.GetType().GetMethod("one", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wave, new object[] { 75 }));
+			Engine.Step();
+			Assert.Equal(new[] { -8f, 0f, 8f }, Clones().Where(m => m.name == "icewolf(Clone)").Select(m => (float)Math.Round(m.transform.position.x)).OrderBy(x => x));
+			Assert.DoesNotContain("Exception", Play.Printed);
+		}
+
+		[Fact]
+		public void AIMap3DropsTheGunsBoughtAtMeter11()
+		{
+			Play.Start("logo");
+			Play.Run("set LvMachine 1", "load AIMap3", "tap 375 75");    // the machine gun alone: the other gun slots are empty
+			Assert.True(Until(() => GamePlayController.countMeter >= 10, 3000));
+			UnityEngine.Random.InitState(2);    // repeatable draws for the drop at meter 11
+			Assert.True(Until(() => GamePlayController.countMeter >= 11, 300));
+			Assert.Single(Engine.Objects, g => g.name == "item3way(Clone)" && g.transform.position.z > 24);
 			Assert.DoesNotContain("Exception", Play.Printed);
 		}
 

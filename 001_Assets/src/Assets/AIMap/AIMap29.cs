@@ -582,7 +582,7 @@ public class AIMap29 : MonoBehaviour
         {
             Instantiate(Monster[29], spawn[0].position, transform.rotation);
             Instantiate(Monster[29], spawn[2].position, transform.rotation);
-            Instantiate(Monster[29], spawn[5].position, transform.rotation);
+            Instantiate(Monster[29], spawn[4].position, transform.rotation);
 
         }
         if (patten == 76)

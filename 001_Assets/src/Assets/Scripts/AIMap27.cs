@@ -563,7 +563,7 @@ public class AIMap27 : MonoBehaviour {
 			
 			Instantiate (Monster [29], spawn [0].position, transform.rotation);
 			Instantiate (Monster [29], spawn [2].position, transform.rotation);
-			Instantiate (Monster [29], spawn [5].position, transform.rotation);
+			Instantiate (Monster [29], spawn [4].position, transform.rotation);
 		}
 		// ------ patten 76 ------
 		if (patten == 76) {

@@ -137,7 +137,7 @@ public class AIMap1 : MonoBehaviour {
 			}
 		}
 
-		if (GamePlayController.countMeter == 11+timemon && GamePlayController.intMon == true) {
+		if (GamePlayController.countMeter == 9+timemon && GamePlayController.intMon == true) {
 			GamePlayController.intMon = false;
 			StartCoroutine (one (4));
 		}

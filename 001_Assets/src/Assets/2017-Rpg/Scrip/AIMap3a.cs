@@ -33,7 +33,7 @@ public class AIMap3a : MonoBehaviour
         {
             GamePlayController.intMon = false;
 
-            Instantiate(itemGunandGoals[Random.Range(0, 9)], spawn[Random.Range(0, 6)].position, transform.rotation);
+            Instantiate(itemGunandGoals[Random.Range(0, 9)], spawn[Random.Range(0, 5)].position, transform.rotation);
             yield return new WaitForSeconds(0.5f);
             Instantiate(Monster[2], spawn[1].position, transform.rotation);
             yield return new WaitForSeconds(0.5f);
@@ -191,10 +191,10 @@ public class AIMap3a : MonoBehaviour
 
 
         }
-        else if (GamePlayController.countMeter == 80 && GamePlayController.intMon == false)
+        else if (GamePlayController.countMeter == 80 && GamePlayController.intMon == true)
         {
 
-            GamePlayController.intMon = true;
+            GamePlayController.intMon = false;
 
 
             Instantiate(Monster[3], spawn[2].position, transform.rotation);
@@ -235,10 +235,10 @@ public class AIMap3a : MonoBehaviour
 
 
         }
-        else if (GamePlayController.countMeter == 100 && GamePlayController.intMon == false)
+        else if (GamePlayController.countMeter == 100 && GamePlayController.intMon == true)
         {
 
-            GamePlayController.intMon = true;
+            GamePlayController.intMon = false;
 
 
             Instantiate(Monster[3], spawn[2].position, transform.rotation);
@@ -259,9 +259,9 @@ public class AIMap3a : MonoBehaviour
         }
 
 
-        else if ((GamePlayController.countMeter == 100 && GamePlayController.intMon == true) && (!GameObject.FindWithTag("enemy")))
+        else if ((GamePlayController.countMeter >= 100 && GamePlayController.intMon == false) && (!GameObject.FindWithTag("enemy")))
         {
-            GamePlayController.intMon = false;
+            GamePlayController.intMon = true;
             ool.SendMessage("wonwon", 1);
         }
 

@@ -172,7 +172,7 @@ public class AIMap2 : MonoBehaviour
 				Instantiate(itemGun[3], spawn[3].position, transform.rotation);
 			}
 		}
-		if (GamePlayController.countMeter == 11 + timemon && GamePlayController.intMon)
+		if (GamePlayController.countMeter == 9 + timemon && GamePlayController.intMon)
 		{
 			GamePlayController.intMon = false;
 			StartCoroutine(one(7));

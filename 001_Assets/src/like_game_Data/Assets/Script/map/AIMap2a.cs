@@ -144,9 +144,9 @@ public class AIMap2a : MonoBehaviour {
 			Instantiate (Monster[1], spawn[4].position,transform .rotation );
 			
 		}
-		else if(GamePlayController.countMeter ==80 && !GamePlayController.intMon )
+		else if(GamePlayController.countMeter ==80 && GamePlayController.intMon )
 		{
-			GamePlayController.intMon = true;
+			GamePlayController.intMon = false;
 			Instantiate (Monster[3], spawn[2].position, transform.rotation);
 			yield  return new WaitForSeconds (0.5f);
 			Instantiate (Monster[1], spawn[1].position, transform.rotation);
@@ -171,9 +171,9 @@ public class AIMap2a : MonoBehaviour {
 			yield  return new WaitForSeconds (0.5f);
 			Instantiate (Monster[3], spawn[4].position,transform .rotation );
 		}
-		else if(GamePlayController.countMeter == 100 && !GamePlayController.intMon )
+		else if(GamePlayController.countMeter == 100 && GamePlayController.intMon )
 		{
-			GamePlayController.intMon = true;
+			GamePlayController.intMon = false;
 			Instantiate (Monster[3], spawn[2].position, transform.rotation);
 			yield  return new WaitForSeconds (0.5f);
 			Instantiate (Monster[1], spawn[1].position, transform.rotation);
@@ -184,11 +184,11 @@ public class AIMap2a : MonoBehaviour {
 			yield  return new WaitForSeconds (0.5f);
 			Instantiate (Monster[3], spawn[4].position, transform .rotation );
 		}
-		else if(GamePlayController.countMeter >= 100&& GamePlayController.intMon )
+		else if(GamePlayController.countMeter >= 100&& !GamePlayController.intMon )
 			
 			if(GameObject.FindWithTag("enemy")==null)
 			{
-			GamePlayController.intMon = false;
+			GamePlayController.intMon = true;
 			ool.SendMessage("wonwon", 1);
 			
 		}

@@ -206,7 +206,7 @@ public class AIMap3 : MonoBehaviour {
 			for (int i = 0; i < itemGun.Length; i++)
 			{
 				if (itemGun[i] != null){
-					Instantiate(itemGun[Random.Range(0, itemGun.Length)],spawn[Random.Range(0, 5)].transform.position, transform.rotation);
+					Instantiate(itemGun[i],spawn[Random.Range(0, 5)].transform.position, transform.rotation);
 				}
 			}
 			
