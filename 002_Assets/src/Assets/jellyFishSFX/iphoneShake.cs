@@ -13,6 +13,11 @@ private Vector3 lowPassValue = Vector3.zero;
 private Vector3 IphoneAcc = Vector3.zero;
 private Vector3 IphoneDeltaAcc = Vector3.zero;
 
+public iphoneShake()
+{
+ LowPassFilterFactor = AccelerometerUpdateInterval / LowPassKernelWidthInSeconds;
+}
+
 Vector3 LowPassFilter(Vector3 newSample)
 {
  lowPassValue = Vector3.Lerp(lowPassValue, newSample, LowPassFilterFactor);
