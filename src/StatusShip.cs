@@ -258,8 +258,8 @@ public class StatusShip : MonoBehaviour
 		if (timeGod >= 0) {
 			showGod = true;
 			if (!GameObject.FindWithTag ("itemshield")) {	
-				var newmeteorite = Instantiate (_armor, new Vector3 (transform.position.x, (_armor.transform.position.y + 10), transform.position.z), transform.rotation) as GameObject;
-				newmeteorite.transform.parent = transform;
+				var shield = Instantiate (_armor, new Vector3 (transform.position.x, (_armor.transform.position.y + 10), transform.position.z), transform.rotation) as GameObject;
+				shield.transform.parent = transform;
 			}
 
 		} else {
