@@ -321,7 +321,7 @@ public class UpShop : MonoBehaviour {
 		DBCoins = g;
 		PlayerPrefs.SetInt("DBCoinss",DBCoins);
 		Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
-		UnityEngine.MonoBehaviour.print("x2");
+		print("x2");
 	}
 
 	void GotfiveTCoin(int g)
@@ -329,7 +329,7 @@ public class UpShop : MonoBehaviour {
 		money += g;
 		
 		Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
-		UnityEngine.MonoBehaviour.print("Got 5,000 coins");
+		print("Got 5,000 coins");
 	}
 	
 	void GotfivetyTCoin(int g)
@@ -337,7 +337,7 @@ public class UpShop : MonoBehaviour {
 		money += g;
 		
 		Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
-		UnityEngine.MonoBehaviour.print("Got 50,000 coins");
+		print("Got 50,000 coins");
 	}
 	
 	void GotoneHunTCoin(int g)
@@ -345,7 +345,7 @@ public class UpShop : MonoBehaviour {
 		money += g;
 		
 		Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
-		UnityEngine.MonoBehaviour.print("Got 100,000 coins");
+		print("Got 100,000 coins");
 	}
 	
 	void GotLifeGems(int g)
@@ -354,7 +354,7 @@ public class UpShop : MonoBehaviour {
 		
 		Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 		PlayerPrefs.SetInt("Lifegem",LifegemStore);
-		UnityEngine.MonoBehaviour.print("unlockgemStores");
+		print("unlockgemStores");
 	}
 	
 	void GotfivteenGems(int g)
@@ -362,7 +362,7 @@ public class UpShop : MonoBehaviour {
 		Gem += g;
 		
 		Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
-		UnityEngine.MonoBehaviour.print("Got 15 gems");
+		print("Got 15 gems");
 	}
 	
 	void GotfivetyGems(int g)
@@ -370,7 +370,7 @@ public class UpShop : MonoBehaviour {
 		Gem += g;
 		
 		Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
-		UnityEngine.MonoBehaviour.print("Got 50 gems");
+		print("Got 50 gems");
 	}
 	
 	void GotoneHunGems(int g)
@@ -378,7 +378,7 @@ public class UpShop : MonoBehaviour {
 		Gem  += g;
 		
 		Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
-		UnityEngine.MonoBehaviour.print("Got 100 gems");
+		print("Got 100 gems");
 	}
 
 	void Start ()
@@ -1022,7 +1022,7 @@ public class UpShop : MonoBehaviour {
 				PlayerPrefs.SetInt("Weaponnumber",1);
 				money -= 4000;
 				weaponMachine = 1;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1050,7 +1050,7 @@ public class UpShop : MonoBehaviour {
 				weaponMachine = 2;
 				PlayerPrefs.SetInt("treeway",2);
 				PlayerPrefs.SetInt("Weaponnumber",1);
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 
@@ -1075,7 +1075,7 @@ public class UpShop : MonoBehaviour {
 				weaponMachine = 3;
 				PlayerPrefs.SetInt("treeway",3);
 				PlayerPrefs.SetInt("Weaponnumber",1);
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 
@@ -1104,7 +1104,7 @@ public class UpShop : MonoBehaviour {
 				money -= 9000;
 				weaponLaser = 1;
 				PlayerPrefs.SetInt("Weaponnumber",2);
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1131,7 +1131,7 @@ public class UpShop : MonoBehaviour {
 				this.Laser.upgradelv3 = 0;
 				money -= 65000;
 				weaponLaser = 2;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1159,7 +1159,7 @@ public class UpShop : MonoBehaviour {
 				this.Laser.Uplv3 = 1 ;
 				Gem -= 45;
 				weaponLaser = 3;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 		}
@@ -1186,7 +1186,7 @@ public class UpShop : MonoBehaviour {
 				this.bomb.upgradelv2 = 0;
 				money -= 16000;
 				weaponBomb = 1;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1213,7 +1213,7 @@ public class UpShop : MonoBehaviour {
 				this.bomb.upgradelv3 = 0;
 				money -= 30000;
 				weaponBomb = 2;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1239,7 +1239,7 @@ public class UpShop : MonoBehaviour {
 				this.bomb.Uplv3 = 1 ;
 				Gem -= 25;
 				weaponBomb = 3;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1269,7 +1269,7 @@ public class UpShop : MonoBehaviour {
 				this.smash.upgradelv2 = 0;
 				money -= 30000;
 				weaponSmash = 1;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1296,7 +1296,7 @@ public class UpShop : MonoBehaviour {
 				this.smash.upgradelv3 = 0;
 				money -= 45000;
 				weaponSmash = 2;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1322,7 +1322,7 @@ public class UpShop : MonoBehaviour {
 				this.smash.Uplv3 = 1 ;
 				Gem -= 35;
 				weaponSmash = 3;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1416,7 +1416,7 @@ public class UpShop : MonoBehaviour {
 				PlayerPrefs.SetInt("treeway",1);
 				PlayerPrefs.SetInt("Weaponnumber",1);
 				PlayerPrefs.SetInt("CanBuyMachine",CanBuyMachine);
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 
@@ -1449,7 +1449,7 @@ public class UpShop : MonoBehaviour {
 				PlayerPrefs.SetInt("laserlv",1);
 				PlayerPrefs.SetInt("Weaponnumber",2);
 				PlayerPrefs.SetInt("CanBuyLaser",CanBuyLaser);
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1483,7 +1483,7 @@ public class UpShop : MonoBehaviour {
 				PlayerPrefs.SetInt("bomblv",1);
 				PlayerPrefs.SetInt("Weaponnumber",3);
 				PlayerPrefs.SetInt("CanBuyBomber",CanBuyBomber);
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 		}
@@ -1517,7 +1517,7 @@ public class UpShop : MonoBehaviour {
 				PlayerPrefs.SetInt("smashlv",1);
 				PlayerPrefs.SetInt("Weaponnumber",4);
 				PlayerPrefs.SetInt("CanBuySmash",CanBuySmash);
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 			}
 			
@@ -1535,7 +1535,7 @@ public class UpShop : MonoBehaviour {
 			{
 				smallbomb++;
 				money -= 400;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 				PlayerPrefs.SetInt("valuesmallbomb",smallbomb);
 			}
@@ -1554,7 +1554,7 @@ public class UpShop : MonoBehaviour {
 			{
 				smallHealth++;
 				money -= 1200;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 				PlayerPrefs.SetInt("valuesmallHealth",smallHealth);
 			}
@@ -1573,7 +1573,7 @@ public class UpShop : MonoBehaviour {
 			{
 				Shield++;
 				money -= 950;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 				PlayerPrefs.SetInt("valueShield",Shield);
 			}
@@ -1592,7 +1592,7 @@ public class UpShop : MonoBehaviour {
 			{
 				Nuke++;
 				money -= 800;
-				UnityEngine.MonoBehaviour.print("sound");  
+				print("sound");  
 				Instantiate(Resources.Load("buy item"), GameObject.Find("Main Camera").transform.position, transform.rotation);
 				PlayerPrefs.SetInt("valueNuke",Nuke);
 			}
@@ -2428,7 +2428,7 @@ public class UpShop : MonoBehaviour {
 		
 		if(hp > 12 && hp < 28)
 		{
-			UnityEngine.MonoBehaviour.print("dd");
+			print("dd");
 			rudder[2].active = true;
 		}
 		else
