@@ -392,27 +392,23 @@ public class AIMap12 : MonoBehaviour
 	{
 
 		if (GamePlayController.countMeter == 2+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (2);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (2));
 		}
 
 		if (GamePlayController.countMeter == 5+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (8);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (8));
 		}
 
 		if (GamePlayController.countMeter == 10+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (9);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (9));
 		}
 
 		if (GamePlayController.countMeter == 15+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (11);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (11));
 
 			if (itemGun [0]) {
 				Instantiate (itemGun [0], spawn [0].position, transform.rotation);
@@ -429,33 +425,28 @@ public class AIMap12 : MonoBehaviour
 		}
 
 		if (GamePlayController.countMeter == 16+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (21);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (21));
 		}
 
 		if (GamePlayController.countMeter == 25+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (1);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (1));
 		}
 		if (GamePlayController.countMeter == 26+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (24);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (24));
 		}
 
 		if (GamePlayController.countMeter == 35+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (23);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (23));
 			Instantiate (itemSS [Random.Range (0, itemSS.Length)], spawn [Random.Range (0, 5)].position, transform.rotation);
 
 		}
 		if (GamePlayController.countMeter == 36+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (15);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (15));
 
 			if (itemGun [0]) {
 				Instantiate (itemGun [0], spawn [0].position, transform.rotation);
@@ -472,60 +463,50 @@ public class AIMap12 : MonoBehaviour
 		}
 
 		if (GamePlayController.countMeter == 37+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (16);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (16));
 		}
 		if (GamePlayController.countMeter == 54+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (26);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (26));
 		}
 
 		if (GamePlayController.countMeter == 55+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (22);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (22));
 		}
 		if (GamePlayController.countMeter == 60+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (10);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (10));
 		}
 
 		if (GamePlayController.countMeter == 65+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (11);
 			GamePlayController.intMon = true;
 			Instantiate (itemSS [Random.Range (0, itemSS.Length)], spawn [Random.Range (0, 5)].position, transform.rotation);
-			StartCoroutine (intera1);
+			StartCoroutine (one (11));
 		}
 		if (GamePlayController.countMeter == 70+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (24);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (24));
 		}
 
 		if (GamePlayController.countMeter == 72+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (18);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (18));
 		}
 		if (GamePlayController.countMeter == 80+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (13);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (13));
 		}
 
 		if (GamePlayController.countMeter == 81+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (17);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (17));
 		}
 
 		if (GamePlayController.countMeter == 82+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (9);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (9));
 
 			if (itemGun [0]) {
 				Instantiate (itemGun [0], spawn [0].position, transform.rotation);
@@ -542,64 +523,53 @@ public class AIMap12 : MonoBehaviour
 		}
 
 		if (GamePlayController.countMeter == 95+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (23);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (23));
 		}
 
 		if (GamePlayController.countMeter == 96+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (20);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (20));
 		}
 		if (GamePlayController.countMeter == 100+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (22);
 			GamePlayController.intMon = true;
 			Instantiate (itemSS [Random.Range (0, itemSS.Length)], spawn [Random.Range (0, 5)].position, transform.rotation);
-			StartCoroutine (intera1);
+			StartCoroutine (one (22));
 		}
 		if (GamePlayController.countMeter == 105+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (19);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (19));
 		}
 
 		if (GamePlayController.countMeter == 106+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (1);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (1));
 		}
 		if (GamePlayController.countMeter == 115+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (4);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (4));
 		}
 			
 		if (GamePlayController.countMeter == 120+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (22);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (22));
 		}
 		if (GamePlayController.countMeter == 125+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (24);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (24));
 		}
 		if (GamePlayController.countMeter == 130+timemon && GamePlayController.intMon == false) {
-			IEnumerator intera1 = one (23);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (23));
 		}
 		if (GamePlayController.countMeter == 135+timemon && GamePlayController.intMon == true) {
-			IEnumerator intera1 = one (26);
 			GamePlayController.intMon = false;
-			StartCoroutine (intera1);
+			StartCoroutine (one (26));
 		}
 
 		if (GamePlayController.countMeter >= 145+timemon && GamePlayController.intMon == false && !GameObject.FindWithTag("enemy")) {
-			IEnumerator intera1 = one (99);
 			GamePlayController.intMon = true;
-			StartCoroutine (intera1);
+			StartCoroutine (one (99));
 		}
 	}
 }
