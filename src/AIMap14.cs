@@ -686,9 +686,7 @@ public class AIMap14 : MonoBehaviour {
         {
             if (GamePlayController.intMon == false)
             {
-                GameObject obj;
-                obj = GameObject.FindWithTag("enemy");
-                if (obj == null)
+                if (GameObject.FindWithTag("enemy") == null)
                 {
                     GamePlayController.intMon = true;
                     StartCoroutine(one(99));
