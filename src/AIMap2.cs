@@ -155,19 +155,19 @@ public class AIMap2 : MonoBehaviour
 		{
 			GamePlayController.intMon = true;
 			StartCoroutine(one(1));
-			if ((bool)itemGun[0])
+			if (itemGun[0])
 			{
 				Instantiate(itemGun[0], spawn[0].position, transform.rotation);
 			}
-			if ((bool)itemGun[1])
+			if (itemGun[1])
 			{
 				Instantiate(itemGun[1], spawn[1].position, transform.rotation);
 			}
-			if ((bool)itemGun[2])
+			if (itemGun[2])
 			{
 				Instantiate(itemGun[2], spawn[2].position, transform.rotation);
 			}
-			if ((bool)itemGun[3])
+			if (itemGun[3])
 			{
 				Instantiate(itemGun[3], spawn[3].position, transform.rotation);
 			}
@@ -202,19 +202,19 @@ public class AIMap2 : MonoBehaviour
 		{
 			GamePlayController.intMon = true;
 			StartCoroutine(one(1));
-			if ((bool)itemGun[0])
+			if (itemGun[0])
 			{
 				Instantiate(itemGun[0], spawn[0].position, transform.rotation);
 			}
-			if ((bool)itemGun[1])
+			if (itemGun[1])
 			{
 				Instantiate(itemGun[1], spawn[1].position, transform.rotation);
 			}
-			if ((bool)itemGun[2])
+			if (itemGun[2])
 			{
 				Instantiate(itemGun[2], spawn[2].position, transform.rotation);
 			}
-			if ((bool)itemGun[3])
+			if (itemGun[3])
 			{
 				Instantiate(itemGun[3], spawn[3].position, transform.rotation);
 			}
