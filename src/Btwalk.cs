@@ -95,13 +95,13 @@ private Vector3 moveDirection = Vector3.zero;
 	
 	//walking 
 	 public void walkl(){
-	GameObject SearchPlayer = GameObject.FindWithTag("MainCamera");
+	GameObject mainCamera = GameObject.FindWithTag("MainCamera");
 			 
 			  
 			   		if (RunLHitTest)			   
 			   	 {
-			   	 SearchPlayer.SendMessage("Acontrol",1);
-			   	 SearchPlayer.SendMessage("Dcontrol",0); 
+			   	 mainCamera.SendMessage("Acontrol",1);
+			   	 mainCamera.SendMessage("Dcontrol",0); 
 			   	 SendMessage("CloseBag",true);
 				 	current_speed = Mathf.Clamp(current_speed + 12 * Time.deltaTime, 0.1f, runvul);
 				 	 
@@ -122,8 +122,8 @@ private Vector3 moveDirection = Vector3.zero;
 			   	 
 			   	 if (RunRHitTest)			   
 			   	 {
-			   	 	SearchPlayer.SendMessage("Dcontrol",1);
-			   	 	SearchPlayer.SendMessage("Acontrol",0);
+			   	 	mainCamera.SendMessage("Dcontrol",1);
+			   	 	mainCamera.SendMessage("Acontrol",0);
 			   	 	SendMessage("CloseBag",true);
 				 	current_speed = Mathf.Clamp(current_speed + 12 * Time.deltaTime, 0.1f, runvul);
 				 	

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class PiclookCam : MonoBehaviour {
 
-	private  GameObject _cam ;
+	private  GameObject _player ;
 	public  GameObject deadEff ;
 
 	public virtual void  Start (){
@@ -11,8 +11,8 @@ public class PiclookCam : MonoBehaviour {
 	}
 
 	public virtual void  Update (){
-		_cam = GameObject.FindWithTag("player");
-		if (_cam != null) transform.LookAt(_cam.transform);
+		_player = GameObject.FindWithTag("player");
+		if (_player != null) transform.LookAt(_player.transform);
 	}
 
 	public virtual void JellyDie (int di ){

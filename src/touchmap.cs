@@ -66,14 +66,14 @@ public partial class touchmap : MonoBehaviour {
 	 public IEnumerator Updatetime(){
 		
 		while (true) {
-			int today = int.Parse (System.DateTime.Now.ToString ("HH"));
-			if (today > 18 && today <= 24)
+			int hour = int.Parse (System.DateTime.Now.ToString ("HH"));
+			if (hour > 18 && hour <= 24)
 				lights.light.color = new Color (0, 0, 0);
-			if (today >= 13 && today <= 18)
+			if (hour >= 13 && hour <= 18)
 				lights.light.color = new Color (1, 0.6f, 0.2f);
-			if (today > 6 && today <= 12)
+			if (hour > 6 && hour <= 12)
 				lights.light.color = new Color (1, 1, 1);
-			if (today >= 0 && today <= 6)
+			if (hour >= 0 && hour <= 6)
 				lights.light.color = new Color (0, 0, 0);
 			yield return new WaitForSeconds (0.2f);
 		}
