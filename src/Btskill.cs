@@ -4,7 +4,7 @@ using UnityEngine;
 public class Btskill : MonoBehaviour {
 	
 	public GUITexture SkButton;
-	private bool AtHitTest;
+	private bool SkHitTest;
 	
 	// Use this for initialization
 	public void Awake (){
@@ -44,7 +44,7 @@ public class Btskill : MonoBehaviour {
 	
 	private GameObject headFire;
 	private GameObject Club;
-	private Btattack ff;
+	private Btattack btattack;
 	private int on = 0;
 	
 	
@@ -53,9 +53,9 @@ public class Btskill : MonoBehaviour {
 	
 	public void LateUpdate () {
 		foreach (Touch iPhoneTouch in Input.touches) {
-    		AtHitTest = SkButton.HitTest(iPhoneTouch.position);
+    		SkHitTest = SkButton.HitTest(iPhoneTouch.position);
     				
-				if(iPhoneTouch.phase == TouchPhase.Began && AtHitTest){
+				if(iPhoneTouch.phase == TouchPhase.Began && SkHitTest){
        				 	hit();
 				}
 		 }

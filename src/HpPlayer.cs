@@ -134,8 +134,8 @@ private GameObject bodygod;
 			health -= damage;
 			
 			GameObject SearchPlayer = GameObject.FindWithTag("player");
-			var sd = SearchPlayer.GetComponent<Btskill>();
-			sd.offFire();
+			var btskill = SearchPlayer.GetComponent<Btskill>();
+			btskill.offFire();
 			
 		}
 		if(health <= 0)
