@@ -28,16 +28,11 @@ public class sizeScreen2 : MonoBehaviour
         {
             customWidth = 1024;
             customHeight = 768;
-            float newY;
-            Vector3 newPosistion;
-            newY = .5f;
-            newPosistion = transform.position;
-            newPosistion.y = newY;
+            Vector3 newPosistion = transform.position;
+            newPosistion.y = .5f;
             transform.position = newPosistion;
-            float newX;
-            newX = .5f;
             newPosistion = transform.position;
-            newPosistion.x = newX;
+            newPosistion.x = .5f;
             transform.position = newPosistion;
             guiTexture.pixelInset = scaledRect(customWidth / 2 - 835, customHeight / 2 - 759.5f, 120, 85);
 
@@ -47,16 +42,11 @@ public class sizeScreen2 : MonoBehaviour
         {
             customWidth = 960;
             customHeight = 640;
-            float newY;
-            Vector3 newPosistion;
-            newY = .5f;
-            newPosistion = transform.position;
-            newPosistion.y = newY;
+            Vector3 newPosistion = transform.position;
+            newPosistion.y = .5f;
             transform.position = newPosistion;
-            float newX;
-            newX = .5f;
             newPosistion = transform.position;
-            newPosistion.x = newX;
+            newPosistion.x = .5f;
             transform.position = newPosistion;
             guiTexture.pixelInset = scaledRect(customWidth / 2 - Pos.x, customHeight / 2 - Pos.y, 180, 128);
         }
@@ -64,16 +54,11 @@ public class sizeScreen2 : MonoBehaviour
         {
             customWidth = 960;
             customHeight = 640;
-            float newY;
-            Vector3 newPosistion;
-            newY = .5f;
-            newPosistion = transform.position;
-            newPosistion.y = newY;
+            Vector3 newPosistion = transform.position;
+            newPosistion.y = .5f;
             transform.position = newPosistion;
-            float newX;
-            newX = .5f;
             newPosistion = transform.position;
-            newPosistion.x = newX;
+            newPosistion.x = .5f;
             transform.position = newPosistion;
             guiTexture.pixelInset = scaledRect(customWidth / 2 - Pos.x, customHeight / 2 - Pos.y, 180, 128);
         }
