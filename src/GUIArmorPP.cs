@@ -18,14 +18,12 @@ public class GUIArmorPP : MonoBehaviour {
 	}
 
 	public static Rect  scaledRect ( float x ,  float y ,  float width ,  float height  ) {
-		var  rect =  new Rect();
-		
 		x *= Screen.width  / customWidth;
 		y *= Screen.height / customHeight;
 		width  *= Screen.width  / customWidth;
 		height *= Screen.height / customHeight;
 		
-		rect = new Rect(x,y,width,height);
+		var rect = new Rect(x,y,width,height);
 		
 		return rect;
 	}

@@ -20,14 +20,12 @@ public class State2a : MonoBehaviour {
 	public static float customHeight = 768;
 
 	public static Rect  scaledRect ( float x ,  float y ,  float width ,  float height  ) {
-		var  rect =  new Rect();
-		
 		x = x * Screen.width  / customWidth;
 		y = y * Screen.height / customHeight;
 		width  = width * Screen.width  / customWidth;
 		height = height * Screen.height / customHeight;
 		
-		rect = new Rect(x,y,width,height);
+		var rect = new Rect(x,y,width,height);
 		
 		return rect;
 	}

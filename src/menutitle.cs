@@ -20,12 +20,11 @@ public class menutitle : MonoBehaviour {
 		public static float customHeight = 768;
 	
 		public static Rect scaledRect(float x, float y, float width, float height){
-			Rect r = new Rect();
 			 x = x * Screen.width / customWidth;
 			 y = y * Screen.height / customHeight;
 			 width = width * Screen.width / customWidth;
 			 height = height * Screen.height / customHeight;
-			r = new Rect(x, y, width, height);
+			Rect r = new Rect(x, y, width, height);
 			return r;
 		}
 

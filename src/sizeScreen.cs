@@ -8,12 +8,11 @@ public class sizeScreen : MonoBehaviour {
 	public Vector2 size;
 	public Vector2 Pos;
 	public static Rect scaledRect(float x, float y, float width, float height){
-			Rect r = new Rect();
 			 x = x * Screen.width / customWidth;
 			 y = y * Screen.height / customHeight;
 			 width = width * Screen.width / customWidth;
 			 height = height * Screen.height / customHeight;
-			r = new Rect(x, y, width, height);
+			Rect r = new Rect(x, y, width, height);
 			return r;
 		}
 	// Use this for initialization
