@@ -108,9 +108,8 @@ private Vector3 moveDirection = Vector3.zero;
 				 	 direction = -1;
 				 	 directionhit = -1; 
 				 
-				 int NewRotation = 0  ;
 	 			var RotNow = transform.eulerAngles;
-				RotNow.y = NewRotation;
+				RotNow.y = 0;
 				transform.eulerAngles = RotNow ;	 
 				
 				
@@ -130,9 +129,8 @@ private Vector3 moveDirection = Vector3.zero;
 				 	direction = -1;
 				 	directionhit = 1;
 				 	
-				 int NewRotation1 = 180  ;
 	 			var RotNow1 = transform.eulerAngles;
-				RotNow1.y = NewRotation1;
+				RotNow1.y = 180;
 				transform.eulerAngles = RotNow1 ;	 
 				
 				
@@ -224,9 +222,8 @@ private Vector3 moveDirection = Vector3.zero;
 			grounded = (flags & CollisionFlags.CollidedBelow) != 0;
 			
 			if(ZaxisOn == true){
-			 float ZZPos = Mathf.Clamp(transform.position.z, 0 , 0);
 			Vector3 ZPos = transform.position;
-			ZPos.z = ZZPos ;
+			ZPos.z = Mathf.Clamp(transform.position.z, 0 , 0);
 			transform.position = ZPos;
 			}
 			

@@ -34,8 +34,7 @@ private GameObject bodygod;
 	
 		public void Awake(){
 			 Godmode = false;
-			GameObject Sp = GameObject.Find("bodygod");
-			bodygod = Sp;
+			bodygod = GameObject.Find("bodygod");
 		
 			bodygod.active = false;
 		
@@ -79,9 +78,8 @@ private GameObject bodygod;
 	RaycastHit hit;
 			
 			 if (dropfloor && Physics.Raycast (transform.position , -Vector3.up, out hit)){
-			   var distance = hit.distance;
 			   
-			    if(distance > 0.1f)transform.Translate (-2.5f * Vector2.up * Time.deltaTime);
+			    if(hit.distance > 0.1f)transform.Translate (-2.5f * Vector2.up * Time.deltaTime);
 			   
 					   
 					 }
@@ -154,10 +152,9 @@ private GameObject bodygod;
 	
 	public void Die () {
 	
-		Btwalk player;
 	   Time.timeScale = 0.5f;
 	   animation.Play("dead");
-	        player = GetComponent<Btwalk>();
+	        Btwalk player = GetComponent<Btwalk>();
 			Destroy(player);
 			dropfloor = true;
 	

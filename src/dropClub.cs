@@ -20,9 +20,8 @@ public class dropClub : MonoBehaviour {
 	
 		transform.Translate (9* Time.deltaTime,6* Time.deltaTime,3* Time.deltaTime*Btwalk.directionhit * -1 ,Space.World);
 		
-		float NewRotation = transform.eulerAngles.z + 1200* Time.deltaTime  ;
 	 			var RotNow = transform.eulerAngles;
-				RotNow.z = NewRotation;
+				RotNow.z = transform.eulerAngles.z + 1200* Time.deltaTime;
 				transform.eulerAngles = RotNow ;	 
 	
 		

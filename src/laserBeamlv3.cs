@@ -20,8 +20,7 @@ public class laserBeamlv3 : MonoBehaviour {
 	void Update () {
 	
 	gun = GameObject.Find("LaserGun").transform;
-	GameObject _player;
-    _player = GameObject.FindWithTag("player");
+    GameObject _player = GameObject.FindWithTag("player");
     transform.parent = _player.transform;
 	}
 	

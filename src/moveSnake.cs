@@ -10,9 +10,8 @@ public class moveSnake : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		float X = Mathf.Sin(1 + Time.time) * spacex;
 		Vector3 position = transform.position;
-		position.x = X;
+		position.x = Mathf.Sin(1 + Time.time) * spacex;
 		transform.position = position;
 	
 	}

@@ -10,8 +10,7 @@ public class parentPP : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		GameObject _player;
-    _player = GameObject.FindWithTag("player");
+    GameObject _player = GameObject.FindWithTag("player");
     transform.parent = _player.transform;
 	}
 }
