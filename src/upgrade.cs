@@ -275,7 +275,6 @@ public class upgrade : MonoBehaviour {
 	}
 
 	public  void Update (){
-		bool checkClick = true;
 		
 		showWeapons ();
 		agree ();
@@ -338,7 +337,7 @@ public class upgrade : MonoBehaviour {
 			choosesmash = true ;		
 		}
 		
-		if (clickPower == checkClick && powerUp[0].active == checkClick) {
+		if (clickPower && powerUp[0].active) {
 			//upgrade Machine
 			if (Machine.Uplv1 != 0) {
 				buttonUped[0].SetActiveRecursively(true);
@@ -421,7 +420,7 @@ public class upgrade : MonoBehaviour {
 		}
 		
 		//Laser
-		if (clickPower == checkClick && powerUp[1].active == checkClick) {
+		if (clickPower && powerUp[1].active) {
 			if (Laser.Uplv1 != 0) {
 				buttonUped[3].SetActiveRecursively(true);
 				MachineBT[3].collider.enabled =false;
@@ -498,7 +497,7 @@ public class upgrade : MonoBehaviour {
 		}
 
 		//Bomb
-		if (clickPower == checkClick && powerUp[2].active == checkClick) {
+		if (clickPower && powerUp[2].active) {
 			if (bomb.Uplv1 != 0) {
 				buttonUped[6].SetActiveRecursively(true);
 				MachineBT[6].collider.enabled =false;
@@ -574,7 +573,7 @@ public class upgrade : MonoBehaviour {
 		}
 		
 		//Smash
-		if (clickPower == checkClick && powerUp[3].active == checkClick) {
+		if (clickPower && powerUp[3].active) {
 			if (smash.Uplv1 != 0) {
 				buttonUped[9].SetActiveRecursively(true);
 				MachineBT[9].collider.enabled =false;
