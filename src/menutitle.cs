@@ -31,7 +31,7 @@ public class menutitle : MonoBehaviour {
 
    void OnGUI () {
 	       GUI.skin = guiskinTitle;	
-          GUI.Label(scaledRect((0),(0),1024,768),BGTitle);
+          GUI.Label(scaledRect((0),(0),customWidth,customHeight),BGTitle);
 	   
 		   if(!chooseLevel){
 		   if(GUI.Button(scaledRect((customWidth-495),(customHeight-232-468),490,148),"","start")){
