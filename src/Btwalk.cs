@@ -95,22 +95,21 @@ private Vector3 moveDirection = Vector3.zero;
 	
 	//walking 
 	 public void walkl(){
-	GameObject SearchPlayer = GameObject.FindWithTag("MainCamera");
+	GameObject mainCamera = GameObject.FindWithTag("MainCamera");
 			 
 			  
 			   		if (RunLHitTest)			   
 			   	 {
-			   	 SearchPlayer.SendMessage("Acontrol",1);
-			   	 SearchPlayer.SendMessage("Dcontrol",0); 
+			   	 mainCamera.SendMessage("Acontrol",1);
+			   	 mainCamera.SendMessage("Dcontrol",0); 
 			   	 SendMessage("CloseBag",true);
 				 	current_speed = Mathf.Clamp(current_speed + 12 * Time.deltaTime, 0.1f, runvul);
 				 	 
 				 	 direction = -1;
 				 	 directionhit = -1; 
 				 
-				 int NewRotation = 0  ;
 	 			var RotNow = transform.eulerAngles;
-				RotNow.y = NewRotation;
+				RotNow.y = 0;
 				transform.eulerAngles = RotNow ;	 
 				
 				
@@ -122,17 +121,16 @@ private Vector3 moveDirection = Vector3.zero;
 			   	 
 			   	 if (RunRHitTest)			   
 			   	 {
-			   	 	SearchPlayer.SendMessage("Dcontrol",1);
-			   	 	SearchPlayer.SendMessage("Acontrol",0);
+			   	 	mainCamera.SendMessage("Dcontrol",1);
+			   	 	mainCamera.SendMessage("Acontrol",0);
 			   	 	SendMessage("CloseBag",true);
 				 	current_speed = Mathf.Clamp(current_speed + 12 * Time.deltaTime, 0.1f, runvul);
 				 	
 				 	direction = -1;
 				 	directionhit = 1;
 				 	
-				 int NewRotation1 = 180  ;
 	 			var RotNow1 = transform.eulerAngles;
-				RotNow1.y = NewRotation1;
+				RotNow1.y = 180;
 				transform.eulerAngles = RotNow1 ;	 
 				
 				
@@ -224,9 +222,8 @@ private Vector3 moveDirection = Vector3.zero;
 			grounded = (flags & CollisionFlags.CollidedBelow) != 0;
 			
 			if(ZaxisOn == true){
-			 float ZZPos = Mathf.Clamp(transform.position.z, 0 , 0);
 			Vector3 ZPos = transform.position;
-			ZPos.z = ZZPos ;
+			ZPos.z = Mathf.Clamp(transform.position.z, 0 , 0);
 			transform.position = ZPos;
 			}
 			

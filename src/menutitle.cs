@@ -20,19 +20,18 @@ public class menutitle : MonoBehaviour {
 		public static float customHeight = 768;
 	
 		public static Rect scaledRect(float x, float y, float width, float height){
-			Rect r = new Rect();
 			 x = x * Screen.width / customWidth;
 			 y = y * Screen.height / customHeight;
 			 width = width * Screen.width / customWidth;
 			 height = height * Screen.height / customHeight;
-			r = new Rect(x, y, width, height);
+			Rect r = new Rect(x, y, width, height);
 			return r;
 		}
 
 
    void OnGUI () {
 	       GUI.skin = guiskinTitle;	
-          GUI.Label(scaledRect((0),(0),1024,768),BGTitle);
+          GUI.Label(scaledRect((0),(0),customWidth,customHeight),BGTitle);
 	   
 		   if(!chooseLevel){
 		   if(GUI.Button(scaledRect((customWidth-495),(customHeight-232-468),490,148),"","start")){
