@@ -166,11 +166,11 @@ public class EnemyAttackStraight : MonoBehaviour {
 			Fire();
 		}
 	}
-	void OnTriggerEnter(Collider pplayer){
-		if(pplayer.gameObject.tag == "player"){
+	void OnTriggerEnter(Collider other){
+		if(other.gameObject.tag == "player"){
 			if(gameObject.name == "Jellyfish(Clone)"){
-				Rotate180 player = GetComponent<Rotate180>();
-				Destroy(player);
+				Rotate180 rotate = GetComponent<Rotate180>();
+				Destroy(rotate);
 				SendMessage("attack2",4);
 			}
 			if(gameObject.name == "bamboo_green"){
@@ -180,14 +180,14 @@ public class EnemyAttackStraight : MonoBehaviour {
 				attack();
 			}
 			if(gameObject.name == "icewolf(Clone)"){
-				MovementNearBite player = GetComponent<MovementNearBite>();
-				player.enabled = false;
+				MovementNearBite movement = GetComponent<MovementNearBite>();
+				movement.enabled = false;
 				_Character.animation["attack"].speed = 4;
 				_Character.animation.Play("attack");
 			}
 			if(gameObject.name == "mummy(Clone)"){
-				MovementNearBite player = GetComponent<MovementNearBite>();
-				player.enabled = false;
+				MovementNearBite movement = GetComponent<MovementNearBite>();
+				movement.enabled = false;
 				_Character.animation["attack"].speed = 4;
 				_Character.animation.Play("attack");
 			}

@@ -33,11 +33,11 @@ public class EnemyFireStraight : MonoBehaviour {
 			Instantiate(waterball,_waterball[0].position, transform.rotation);
 		}
 		if(at == 4){
-			GameObject player1 = Instantiate(waterball, transform.position, transform.rotation) as GameObject;
-			player1.transform.position = new Vector3(player1.transform.position.x,
+			GameObject ball = Instantiate(waterball, transform.position, transform.rotation) as GameObject;
+			ball.transform.position = new Vector3(ball.transform.position.x,
 			                                         player.position.y-5,
-			                                         player1.transform.position.z);
-			player1.transform.parent = player.transform;
+			                                         ball.transform.position.z);
+			ball.transform.parent = player.transform;
 			
 			Destroy(gameObject);
 			
