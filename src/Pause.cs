@@ -14,13 +14,13 @@ public class Pause : MonoBehaviour {
 	void Update () {
 	}
 	
-	void OnApplicationPause(bool _pausea) {
-		GameObject camObj = GameObject.Find("ButtonPause");
+	void OnApplicationPause(bool paused) {
+		GameObject pauseButton = GameObject.Find("ButtonPause");
 		if(GameObject.Find("PopupRenew(Clone)")){
 			Time.timeScale = 0;
 		}
 		
-        if (_pausea) {
+        if (paused) {
 			okd2.SetActiveRecursively(true);
 			okd2.animation.enabled = true;
 			okd2.animation.Play("slidePause1");

@@ -11,8 +11,8 @@ public GameObject df;
 	void Update () {
 	
 	}
-	void OnTriggerEnter( Collider ss){
-		if (ss.gameObject.tag == "del"){
+	void OnTriggerEnter( Collider other){
+		if (other.gameObject.tag == "del"){
 			Destroy(df.gameObject);
 		}
 	}

@@ -22,9 +22,9 @@ public class grenade : MonoBehaviour {
 
 		
 	}
-	void  DeployG ( int col  )
+	void  DeployG ( int deploy  )
 	{
-		if(col==1)
+		if(deploy==1)
 		{
 			Handheld.Vibrate ();
 		Instantiate(Grenade,transform.position,transform.rotation);
