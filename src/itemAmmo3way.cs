@@ -33,7 +33,7 @@ public class itemAmmo3way : MonoBehaviour {
 	{
 		if (obj.gameObject.tag == "player"){
 			
-      GameObject gobjs = GameObject.FindWithTag("player");
+      GameObject player = GameObject.FindWithTag("player");
 		
 					
 					
@@ -41,15 +41,15 @@ public class itemAmmo3way : MonoBehaviour {
 			Instantiate(SoundEff,transform.position,transform.rotation);
 			Instantiate(Eff,transform.position,transform.rotation);
 			if(lvGun >=1)
-			gobjs.SendMessage("Weaponnumber",1);
+			player.SendMessage("Weaponnumber",1);
 			else
-				gobjs.SendMessage("Weaponnumber");
+				player.SendMessage("Weaponnumber");
 			if(lvGun == 1)
-				gobjs.SendMessage("treeway",1);
+				player.SendMessage("treeway",1);
 			else if(lvGun == 2)
-				gobjs.SendMessage("treeway",2);
+				player.SendMessage("treeway",2);
 			else if(lvGun == 3)
-				gobjs.SendMessage("treeway",3);
+				player.SendMessage("treeway",3);
 			
 			
 			

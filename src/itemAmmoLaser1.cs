@@ -32,20 +32,20 @@ public class itemAmmoLaser1 : MonoBehaviour {
 		void  OnTriggerEnter ( Collider   obj  )
 		{
 		if (obj.gameObject.tag == "player"){
-		GameObject gobjs = GameObject.FindWithTag("player");
+		GameObject player = GameObject.FindWithTag("player");
 		Instantiate(Eff,transform.position,transform.rotation);
 		Instantiate(SoundEff,transform.position,transform.rotation);
 		if(lvGun >=1)
-			gobjs.SendMessage("Weaponnumber",2);
+			player.SendMessage("Weaponnumber",2);
 		else
-			gobjs.SendMessage("Weaponnumber");
+			player.SendMessage("Weaponnumber");
 
 		if(lvGun == 1)
-			gobjs.SendMessage("laserlv",1);
+			player.SendMessage("laserlv",1);
 		else if(lvGun == 2)
-			gobjs.SendMessage("laserlv",2);
+			player.SendMessage("laserlv",2);
 		else if(lvGun == 3)
-			gobjs.SendMessage("laserlv",3);
+			player.SendMessage("laserlv",3);
 
 
 		Destroy(gameObject);

@@ -33,23 +33,23 @@ public class itemBulletBomb : MonoBehaviour {
 		void  OnTriggerEnter ( Collider   obj  )
 		{
 		if (obj.gameObject.tag == "player"){
-		GameObject gobjs = GameObject.FindWithTag("player");
+		GameObject player = GameObject.FindWithTag("player");
 
 		Instantiate(SoundEff,transform.position,transform.rotation);
 		
 		Instantiate(Eff,transform.position,transform.rotation);
 		if(lvGun >=1)
-			gobjs.SendMessage("Weaponnumber",3);
+			player.SendMessage("Weaponnumber",3);
 		else
-			gobjs.SendMessage("Weaponnumber");
+			player.SendMessage("Weaponnumber");
 
 
 		if(lvGun == 1)
-			gobjs.SendMessage("bomblv",1);
+			player.SendMessage("bomblv",1);
 		else if(lvGun == 2)
-			gobjs.SendMessage("bomblv",2);
+			player.SendMessage("bomblv",2);
 		else if(lvGun == 3)
-			gobjs.SendMessage("bomblv",3);
+			player.SendMessage("bomblv",3);
 
 
 

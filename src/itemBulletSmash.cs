@@ -31,22 +31,22 @@ public class itemBulletSmash : MonoBehaviour {
 		void  OnTriggerEnter ( Collider   obj  )
 		{
 		if (obj.gameObject.tag == "player"){
-		GameObject gobjs = GameObject.FindWithTag("player");
+		GameObject player = GameObject.FindWithTag("player");
 		Instantiate(SoundEff,transform.position,transform.rotation);
 		Instantiate(Eff,transform.position,transform.rotation);
 		
 		if(lvGun >=1)
-			gobjs.SendMessage("Weaponnumber",4);
+			player.SendMessage("Weaponnumber",4);
 		else
-			gobjs.SendMessage("Weaponnumber");
+			player.SendMessage("Weaponnumber");
 
 
 		if(lvGun == 1)
-			gobjs.SendMessage("smashlv",1);
+			player.SendMessage("smashlv",1);
 		else if(lvGun == 2)
-			gobjs.SendMessage("smashlv",2);
+			player.SendMessage("smashlv",2);
 		else if(lvGun == 3)
-			gobjs.SendMessage("smashlv",3);
+			player.SendMessage("smashlv",3);
 
 	
 			
