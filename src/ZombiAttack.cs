@@ -29,8 +29,7 @@ public class ZombiAttack : MonoBehaviour {
 		
 		if(patten == 1){
 			
-		GameObject gobjs = GameObject.FindWithTag("player");
-			transform.LookAt(gobjs.transform);
+			transform.LookAt(GameObject.FindWithTag("player").transform);
 			
 			if (!animation.IsPlaying("Attack1")) {
 			

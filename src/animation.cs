@@ -37,7 +37,6 @@ public float FPS;
 	
 	// Update is called once per frame
 	void Update () {
-		GameObject gobjs = GameObject.FindWithTag("MainCamera");
-		transform.parent = gobjs.transform;
+		transform.parent = GameObject.FindWithTag("MainCamera").transform;
 	}
 }

@@ -84,8 +84,7 @@ public class itemInGame : MonoBehaviour {
 			_Valshield = _Valshield-1;
 			PlayerPrefs.SetInt("valueShield" , _Valshield );
 			
-			GameObject gobjs = GameObject.FindWithTag("player");
-			gobjs.SendMessage("ActionArmor",1);
+			GameObject.FindWithTag("player").SendMessage("ActionArmor",1);
 			
 			Instantiate(EffShield,new Vector3  (transform.position.x , transform.position.y +5,transform.position.z - 2),transform.rotation);
 			

@@ -5,8 +5,7 @@ public GameObject EffSound;
 	public float damage = 9999;
 	// Use this for initialization
 	void Start () {
-	GameObject gobjsCam = GameObject.FindWithTag("MainCamera");
-				gobjsCam.animation.Play("camshake1");
+	GameObject.FindWithTag("MainCamera").animation.Play("camshake1");
 				}
 	
 	// Update is called once per frame

@@ -14,8 +14,7 @@ public class saveguner : MonoBehaviour {
 	
 	if( col.gameObject.tag == "player" ){
 	
-			GameObject gobjs = GameObject.FindWithTag("player");
-			gobjs.SendMessage("saveGun" , 1);
+			GameObject.FindWithTag("player").SendMessage("saveGun" , 1);
 	
 			}
 			
