@@ -182,7 +182,7 @@ public class Boss5 : MonoBehaviour {
 			}
 			if ( Getdamage >= 10000 ){
 				if ( HpBoss1 > 0){
-					GameObject stunn = (Instantiate(stun,stunpoint.position, transform.rotation) as GameObject);
+					Instantiate(stun,stunpoint.position, transform.rotation);
 					breakHp = 3;
 					Getdamage = 0;
 				}

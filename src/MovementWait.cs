@@ -25,12 +25,12 @@ public class MovementWait : MonoBehaviour {
 	void attack(int at){
 		//shot form 1
 		if(at==1){
-			GameObject waterball_1a = (GameObject)Instantiate(waterball, _waterball[0].position, transform.rotation);
+			Instantiate(waterball, _waterball[0].position, transform.rotation);
 		}
 		//shot form 2
 		if(at==2){
-			GameObject waterball_1a = (GameObject)Instantiate(waterball, _waterball[1].position, transform.rotation);
-			GameObject waterball_2b = (GameObject)Instantiate(waterball, _waterball[0].position, transform.rotation);
+			Instantiate(waterball, _waterball[1].position, transform.rotation);
+			Instantiate(waterball, _waterball[0].position, transform.rotation);
 		}
 	}
 	

@@ -51,7 +51,7 @@ public class MovementWaitEnemy : MonoBehaviour {
 	void Fire(){
 		transform.LookAt(player.transform);//looking player
 		lastShot = Time.time;
-		GameObject cloneTypeammo = (GameObject)Instantiate(typeammo,transform.position,transform.rotation);
+		Instantiate(typeammo,transform.position,transform.rotation);
 	}
 	
 }

@@ -15,16 +15,16 @@ public class SpwanStateBoss : MonoBehaviour {
 	void spwan(int sp){
 		++mission;
 		if(mission==1){
-			GameObject spwanMS1 = (GameObject)Instantiate(subMS[2], new Vector3(this.transform.position.x,
+			Instantiate(subMS[2], new Vector3(this.transform.position.x,
 					this.transform.position.y, deploy.position.z), this.transform.rotation);
 		}else if(mission==2){
-			GameObject spwanMS2 = (GameObject)Instantiate(subMS[0], new Vector3(this.transform.position.x,
+			Instantiate(subMS[0], new Vector3(this.transform.position.x,
 					this.transform.position.y, deploy.position.z), this.transform.rotation);
 		}else if(mission==3){
-			GameObject spwanMS3 = (GameObject)Instantiate(subMS[1], new Vector3(this.transform.position.x,
+			Instantiate(subMS[1], new Vector3(this.transform.position.x,
 					this.transform.position.y, deploy.position.z), this.transform.rotation);
 		}else if(mission>3){
-			GameObject spwanMS3 = (GameObject)Instantiate(subMS[2], new Vector3(this.transform.position.x,
+			Instantiate(subMS[2], new Vector3(this.transform.position.x,
 					this.transform.position.y, deploy.position.z), this.transform.rotation);
 			mission=1;
 		}
