@@ -9,12 +9,10 @@ public class MovementZigZag : MonoBehaviour {
 	void moverandom(){
 		clock = clock - Time.deltaTime;
 		if(clock < 300 && clock > 298){
-			float UPS = 5;
-			transform.Translate(Vector3.left * Time.deltaTime * UPS);
+			transform.Translate(Vector3.left * Time.deltaTime * 5f);
 		}
 		if(clock <= 298 && clock > 296){
-			float DOWS = -5;
-			transform.Translate(Vector3.left * Time.deltaTime * DOWS);
+			transform.Translate(Vector3.left * Time.deltaTime * -5f);
 		}
 		if(clock <= 296){
 			resetTime();
