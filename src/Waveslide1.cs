@@ -18,8 +18,8 @@ public class Waveslide1 : MonoBehaviour {
         transform.position = pos;
 		
 			waveOn = waveOn - 1 * Time.deltaTime  * valueVelocity;
-		 float yValue = -speed * waveOn;
-			renderer.material.SetTextureOffset ("_MainTex", new Vector2  (-yValue, 0));
+		 float xValue = -speed * waveOn;
+			renderer.material.SetTextureOffset ("_MainTex", new Vector2  (-xValue, 0));
 			if(waveOn >5){
 				stop();
 		       }

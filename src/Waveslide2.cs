@@ -15,8 +15,8 @@ public  float waveOn;
 		
 		
 			waveOn = waveOn - 1 * Time.deltaTime  * valueVelocity;
-		 float yValue = -speed * waveOn;
-			renderer.material.SetTextureOffset ("_MainTex", new Vector2  (-yValue, 0));
+		 float xValue = -speed * waveOn;
+			renderer.material.SetTextureOffset ("_MainTex", new Vector2  (-xValue, 0));
 			if(waveOn >5){
 				stop();
 		       }

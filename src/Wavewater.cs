@@ -15,10 +15,10 @@ public  float waveOn;
 		
 			waveOn = waveOn - 1 * Time.deltaTime  * valueVelocity;
 			
-		 float yValue = -1 * waveOn;
+		 float xValue = -1 * waveOn;
 
 			
-			renderer.material.SetTextureOffset ("_MainTex", new Vector2  (yValue, 0));
+			renderer.material.SetTextureOffset ("_MainTex", new Vector2  (xValue, 0));
 			if(waveOn  < 0){
 				stop();
 		       }
