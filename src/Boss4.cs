@@ -75,8 +75,7 @@ public class Boss4 : MonoBehaviour {
 			ArmorOn = false;
 		}
 		else {
-			GameObject stuns = GameObject.Find("stunner(Clone)");
-			Destroy(stuns);
+			Destroy(GameObject.Find("stunner(Clone)"));
 			ArmorOn = true;
 		}
 		 

@@ -66,8 +66,7 @@ public class Boss6 : MonoBehaviour {
 			animationSet = "stun";
 			ArmorOn = false;
 		}else{
-			GameObject stuner = GameObject.Find("stunner(Clone)");
-			Destroy(stuner);
+			Destroy(GameObject.Find("stunner(Clone)"));
 			ArmorOn = true;
 		}
 		if(HpBoss1 <= HpBossMax){
