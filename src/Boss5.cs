@@ -66,8 +66,7 @@ public class Boss5 : MonoBehaviour {
 			animationSet = "stun";
 			ArmorOn = false;
 		}else{
-			GameObject stuner = GameObject.Find("stunner(Clone)");
-			Destroy(stuner);
+			Destroy(GameObject.Find("stunner(Clone)"));
 			ArmorOn = true;
 		}
 		if(HpBoss1 <= HpBossMax){
@@ -182,7 +181,7 @@ public class Boss5 : MonoBehaviour {
 			}
 			if ( Getdamage >= 10000 ){
 				if ( HpBoss1 > 0){
-					GameObject stunn = (Instantiate(stun,stunpoint.position, transform.rotation) as GameObject);
+					Instantiate(stun,stunpoint.position, transform.rotation);
 					breakHp = 3;
 					Getdamage = 0;
 				}
